@@ -1,0 +1,137 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.CompilerServices;
+
+namespace fennera.My.Resources
+{
+    [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0"), DebuggerNonUserCode, StandardModule, HideModuleName]
+    internal sealed class Resources
+    {
+        private static ResourceManager resourceMan;
+
+        private static CultureInfo resourceCulture;
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    ResourceManager resourceManager = new ResourceManager("fennera.Resources", typeof(Resources).Assembly);
+                    resourceMan = resourceManager;
+                }
+                return resourceMan;
+            }
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Advanced)]
+        internal static CultureInfo Culture
+        {
+            get
+            {
+                return resourceCulture;
+            }
+            set
+            {
+                resourceCulture = value;
+            }
+        }
+
+        internal static Bitmap _Error
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Error", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap _True
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("True", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap ConnecToUSB
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnecToUSB", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap ConnectToPower
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectToPower", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap ConnectToPower1
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectToPower1", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap greenGotArrow
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("greenGotArrow", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap RenlaVik_logo
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("RenlaVik_logo", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap RenlaVik_logo1
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("RenlaVik_logo1", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap redGotArrow
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("redGotArrow", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+
+        internal static Bitmap White
+        {
+            get
+            {
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("White", resourceCulture));
+                return (Bitmap)objectValue;
+            }
+        }
+    }
+}

@@ -1,0 +1,658 @@
+using fennera.My.Resources;
+using Melratia.renlavik_lib;
+using Melratia.wdapi_dotnet;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace fennera
+{
+    public partial class renlavik : Form
+    {
+        internal virtual Label Step1_Label7 { get; set; }
+
+        internal virtual Label Step1_Label6 { get; set; }
+
+        internal virtual PictureBox Step2_PictureBox { get; set; }
+
+        internal virtual Label Step2_Label_Item { get; set; }
+
+        internal virtual PictureBox Step3_PictureBox { get; set; }
+
+        internal virtual Label Step3_Label_Item { get; set; }
+
+        internal virtual PictureBox Step4_PictureBox { get; set; }
+
+        internal virtual Label Step4_Label_Item { get; set; }
+
+        internal virtual PictureBox Step5_PictureBox { get; set; }
+
+        internal virtual Label Step5_Label_Item { get; set; }
+
+        internal virtual Label Step2_Label_Item1 { get; set; }
+
+        internal virtual Label Step3_Label_Item1 { get; set; }
+
+        internal virtual Label Step4_Label_Item1 { get; set; }
+
+        internal virtual PictureBox Step6_PictureBox { get; set; }
+
+        internal virtual Label Step6_Label_Item { get; set; }
+
+        internal virtual Label Step1_Label5 { get; set; }
+
+        internal virtual Label Step1_Label4 { get; set; }
+
+        internal virtual Label Step1_Label8 { get; set; }
+
+        internal virtual Label Step1_Label3 { get; set; }
+
+        internal virtual Label Step1_Label2 { get; set; }
+
+        internal virtual Button Button1 { get; set; }
+
+        internal virtual Label Step1_Label1 { get; set; }
+
+        internal virtual PictureBox Step2_3_PictureBox { get; set; }
+
+        internal virtual Label Step2_Label1 { get; set; }
+
+        internal virtual Label Step2_Label2 { get; set; }
+
+        internal virtual Label Step2_Label3 { get; set; }
+
+        internal virtual Label Step2_Label4 { get; set; }
+
+        internal virtual Label Step2_Label5 { get; set; }
+
+        internal virtual Label Step3_Label1 { get; set; }
+
+        internal virtual Label Step3_Label2 { get; set; }
+
+        internal virtual Label Step3_Label3 { get; set; }
+
+        internal virtual Label Step3_Label4 { get; set; }
+
+        internal virtual Label Step3_Label5 { get; set; }
+
+        internal virtual Button Button4 { get; set; }
+
+        internal virtual Button Button3 { get; set; }
+
+        internal virtual Button Button2 { get; set; }
+
+        internal virtual Label Step4_Label1 { get; set; }
+
+        internal virtual Label Step4_Label2 { get; set; }
+
+        internal virtual Label Step4_Label3 { get; set; }
+
+        internal virtual Label Step4_Label4 { get; set; }
+
+        internal virtual Label Step4_Label5 { get; set; }
+
+        internal virtual Label Step4_Label6 { get; set; }
+
+        internal virtual Label Step4_Label7 { get; set; }
+
+        internal virtual Label Step5_Label1 { get; set; }
+
+        internal virtual ProgressBar Step5_ProgressBar { get; set; }
+
+        internal virtual Label Step5_Label2 { get; set; }
+
+        internal virtual Label Step5_Progress_Info { get; set; }
+
+        internal virtual Label Step4_Label8 { get; set; }
+
+        internal virtual Label Step5_Status_info { get; set; }
+
+        internal virtual Label Step5_Label3 { get; set; }
+
+        internal virtual Label Step5_Label4 { get; set; }
+
+        internal virtual Label Step5_Label5 { get; set; }
+
+        internal virtual Label Step5_Label6 { get; set; }
+
+        internal virtual Label Step6_Label1 { get; set; }
+
+        internal virtual Label Step6_Label2 { get; set; }
+
+        internal virtual Label Step6_Label3 { get; set; }
+
+        internal virtual Label Step6_Label4 { get; set; }
+
+        internal virtual Label Step6_Label5 { get; set; }
+
+        internal virtual Label Step6_Label6 { get; set; }
+
+        internal virtual Label Step6_Label7 { get; set; }
+
+        internal virtual Label NetFound_Label1 { get; set; }
+
+        internal virtual Label NetFound_Label2 { get; set; }
+
+        internal virtual Label NetFound_Label9 { get; set; }
+
+        internal virtual Label NetFound_Label3 { get; set; }
+
+        internal virtual Label NetFound_Label4 { get; set; }
+
+        internal virtual Label NetFound_Label5 { get; set; }
+
+        internal virtual Label NetFound_Label6 { get; set; }
+
+        internal virtual Label NetFound_Label7 { get; set; }
+
+        internal virtual Label NetFound_Label8 { get; set; }
+
+        internal virtual LinkLabel NetFound_LinkLabel1 { get; set; }
+
+        internal virtual Label NetFound_Label10 { get; set; }
+
+        internal virtual ProgressBar Found_ProgressBar { get; set; }
+
+        protected internal virtual Panel Found_Panel2 { get; set; }
+
+        internal virtual Label Found_Label2 { get; set; }
+
+        internal virtual Label Found_Label1 { get; set; }
+
+        internal virtual Label NoCompatible_Label1 { get; set; }
+
+        internal virtual Label NoCompatible_Label10 { get; set; }
+
+        internal virtual Label NoCompatible_Label2 { get; set; }
+
+        internal virtual Label NoCompatible_Label3 { get; set; }
+
+        internal virtual Label NoCompatible_Label4 { get; set; }
+
+        internal virtual Label NoCompatible_Label5 { get; set; }
+
+        internal virtual Label NoCompatible_Label6 { get; set; }
+
+        internal virtual Label NoCompatible_Label7 { get; set; }
+
+        internal virtual Label NoCompatible_Label8 { get; set; }
+
+        internal virtual Label NoCompatible_Label9 { get; set; }
+
+        internal virtual Label NoCompatible_Label11 { get; set; }
+
+        internal virtual Label NoCompatible_Label13 { get; set; }
+
+        internal virtual Label NoCompatible_Label12 { get; set; }
+
+        internal virtual LinkLabel NoCompatible_LinkLabel { get; set; }
+
+        internal virtual Label Error_Label { get; set; }
+
+        internal virtual Label Error_Label1 { get; set; }
+
+        internal virtual Label Error_Label2 { get; set; }
+
+        internal virtual Label Error_Label3 { get; set; }
+
+        internal virtual Label Error_Label4 { get; set; }
+
+        internal virtual Label Error_Label5 { get; set; }
+
+        internal virtual Label Error_Label6 { get; set; }
+
+        internal virtual Label Error_Label7 { get; set; }
+
+        internal virtual Label Error_Label8 { get; set; }
+
+        internal virtual Label Error_Label9 { get; set; }
+
+        internal virtual Label Error_Label10 { get; set; }
+
+        internal virtual Label Error_Label11 { get; set; }
+
+        internal virtual LinkLabel Error_LinkLabel { get; set; }
+
+        internal virtual Label Step4_Label9 { get; set; }
+
+        internal virtual Label Step5_Label7 { get; set; }
+
+        private byte Load_Step_Status;
+
+        private long FileSize;
+
+        private long MaxSize;
+
+        private long FileCheckSum;
+
+        private byte[] Buff;
+
+        private byte CommandVal;
+
+        private string ModelStr;
+
+        private string FwVerStr;
+
+        private string APPVerStr;
+
+        private long prjModelStartAddr;
+
+        private long prjModelStartAddrCtr;
+
+        private bool isDownLoadMode;
+
+        private bool isALTKey;
+
+        public void DisableItem(byte Step_Value)
+        {
+            switch (Step_Value)
+            {
+                case 0:
+                    Step1_Label1.Hide();
+                    Step1_Label2.Hide();
+                    Step1_Label3.Hide();
+                    Step1_Label4.Hide();
+                    Step1_Label5.Hide();
+                    Step1_Label6.Hide();
+                    Step1_Label7.Hide();
+                    Step1_Label8.Hide();
+                    break;
+                case 1:
+                    Step3_Label1.Hide();
+                    Step3_Label2.Hide();
+                    Step3_Label3.Hide();
+                    Step3_Label4.Hide();
+                    Step3_Label5.Hide();
+                    Step2_3_PictureBox.Hide();
+                    Step3_Label_Item.ForeColor = Color.Black;
+                    Step3_Label_Item1.ForeColor = Color.Black;
+                    Step3_PictureBox.Image = Resources.White;
+                    break;
+                case 2:
+                    Step2_Label1.Hide();
+                    Step2_Label2.Hide();
+                    Step2_Label3.Hide();
+                    Step2_Label4.Hide();
+                    Step2_Label5.Hide();
+                    Step2_3_PictureBox.Hide();
+                    Step2_Label_Item.ForeColor = Color.Black;
+                    Step2_Label_Item1.ForeColor = Color.Black;
+                    Step2_PictureBox.Image = Resources.White;
+                    break;
+                case 4:
+                    Step4_Label1.Hide();
+                    Step4_Label2.Hide();
+                    Step4_Label3.Hide();
+                    Step4_Label4.Hide();
+                    Step4_Label5.Hide();
+                    Step4_Label6.Hide();
+                    Step4_Label7.Hide();
+                    Step4_Label8.Hide();
+                    Step4_Label9.Hide();
+                    Step4_Label_Item.ForeColor = Color.Black;
+                    Step4_Label_Item1.ForeColor = Color.Black;
+                    Step4_PictureBox.Image = Resources.White;
+                    break;
+                case 5:
+                    Step5_Progress_Info.Hide();
+                    Step5_ProgressBar.Hide();
+                    Step5_Status_info.Hide();
+                    Step5_Label1.Hide();
+                    Step5_Label2.Hide();
+                    Step5_Label3.Hide();
+                    Step5_Label4.Hide();
+                    Step5_Label5.Hide();
+                    Step5_Label6.Hide();
+                    Step5_Label7.Hide();
+                    Step5_Label_Item.ForeColor = Color.Black;
+                    Step5_PictureBox.Image = Resources.White;
+                    break;
+                case 6:
+                    Step6_Label1.Hide();
+                    Step6_Label2.Hide();
+                    Step6_Label3.Hide();
+                    Step6_Label4.Hide();
+                    Step6_Label5.Hide();
+                    Step6_Label6.Hide();
+                    Step6_Label7.Hide();
+                    Step6_Label_Item.ForeColor = Color.Black;
+                    Step6_PictureBox.Image = Resources.White;
+                    break;
+                case 7:
+                    NetFound_LinkLabel1.Hide();
+                    NetFound_Label1.Hide();
+                    NetFound_Label2.Hide();
+                    NetFound_Label3.Hide();
+                    NetFound_Label4.Hide();
+                    NetFound_Label5.Hide();
+                    NetFound_Label6.Hide();
+                    NetFound_Label7.Hide();
+                    NetFound_Label8.Hide();
+                    NetFound_Label9.Hide();
+                    NetFound_Label10.Hide();
+                    break;
+                case 8:
+                    NoCompatible_Label1.Hide();
+                    NoCompatible_Label2.Hide();
+                    NoCompatible_Label3.Hide();
+                    NoCompatible_Label4.Hide();
+                    NoCompatible_Label5.Hide();
+                    NoCompatible_Label6.Hide();
+                    NoCompatible_Label7.Hide();
+                    NoCompatible_Label8.Hide();
+                    NoCompatible_Label9.Hide();
+                    NoCompatible_Label10.Hide();
+                    NoCompatible_Label11.Hide();
+                    NoCompatible_Label12.Hide();
+                    NoCompatible_Label13.Hide();
+                    NoCompatible_LinkLabel.Hide();
+                    break;
+                case 9:
+                    Error_Label.Hide();
+                    Error_Label1.Hide();
+                    Error_Label2.Hide();
+                    Error_Label3.Hide();
+                    Error_Label4.Hide();
+                    Error_Label5.Hide();
+                    Error_Label6.Hide();
+                    Error_Label7.Hide();
+                    Error_Label8.Hide();
+                    Error_Label9.Hide();
+                    Error_Label10.Hide();
+                    Error_Label11.Hide();
+                    Error_LinkLabel.Hide();
+                    break;
+                case 3:
+                    Found_ProgressBar.Hide();
+                    Found_Panel2.Hide();
+                    Found_Label1.Hide();
+                    Found_Label2.Hide();
+                    break;
+            }
+        }
+
+        private void EraseData()
+        {
+            DeviceTabPage aCurDev = GetActiveTab();
+
+            if (true == aCurDev.SetPipeListView(2))
+            {
+                CommandVal = 3;
+                UsbReadWrite(false);
+            }
+            if (true == aCurDev.SetPipeListView(1))
+            {
+                UsbReadWrite(true);
+            }
+            if (true == aCurDev.SetPipeListView(2))
+            {
+                CommandVal = 6;
+                UsbReadWrite(false);
+            }
+            if (true == aCurDev.SetPipeListView(1))
+            {
+                UsbReadWrite(true);
+            }
+            if (true == aCurDev.SetPipeListView(2))
+            {
+                CommandVal = 4;
+                UsbReadWrite(false);
+            }
+            if (true == aCurDev.SetPipeListView(1))
+            {
+                UsbReadWrite(true);
+            }
+        }
+
+        private void Button3_Click_1(object sender, EventArgs e)
+        {
+            if (Load_Step_Status < Conversions.ToByte("6"))
+            {
+                if (Load_Step_Status + 1 != Conversions.ToByte("3"))
+                {
+                    if (Load_Step_Status == Conversions.ToByte("3"))
+                    {
+                        DisableItem(Convert.ToByte(Load_Step_Status - 1));
+                    }
+                    DisableItem(Load_Step_Status);
+                    Button2.Enabled = true;
+                }
+                else
+                {
+                    Button1.Enabled = false;
+                    Button2.Enabled = false;
+                    Button3.Enabled = false;
+                    Button4.Enabled = false;
+                }
+                Load_Step_Status = Convert.ToByte(Load_Step_Status + 1);
+                EnableItem();
+                if (Load_Step_Status == 6)
+                {
+                    Button3.Enabled = false;
+                    Button2.Enabled = false;
+                    Button4.Text = "E&xit";
+                }
+            }
+        }
+
+        private void Button2_Click(object sender, EventArgs e)
+        {
+            if (Load_Step_Status > 6)
+            {
+                DisableItem(7);
+                DisableItem(8);
+                DisableItem(9);
+                Button3.Enabled = true;
+                Load_Step_Status = 1;
+                EnableItem();
+                Step2_PictureBox.Image = Resources.White;
+                Step4_PictureBox.Image = Resources.White;
+                Step5_PictureBox.Image = Resources.White;
+                Step6_PictureBox.Image = Resources.White;
+                Button4.Text = "Cancel";
+                Step2_Label_Item.ForeColor = Color.Black;
+                Step2_Label_Item1.ForeColor = Color.Black;
+                Step4_Label_Item.ForeColor = Color.Black;
+                Step4_Label_Item1.ForeColor = Color.Black;
+                Step5_Label_Item.ForeColor = Color.Black;
+                Step6_Label_Item.ForeColor = Color.Black;
+            }
+            else if (Load_Step_Status > 0)
+            {
+                DisableItem(Load_Step_Status);
+                if (Load_Step_Status - 1 != Conversions.ToByte("3"))
+                {
+                    Load_Step_Status = Convert.ToByte(Load_Step_Status - 1);
+                }
+                else
+                {
+                    Load_Step_Status = Convert.ToByte(Load_Step_Status - 2);
+                }
+                Button3.Enabled = true;
+                EnableItem();
+                if (Load_Step_Status == 0)
+                {
+                    Button2.Enabled = false;
+                }
+            }
+        }
+
+        private void Button1_Click(object sender, EventArgs e)
+        {
+            fmHelpMsg aform = new fmHelpMsg();
+            aform.ShowDialog();
+        }
+
+        private void Button4_Click(object sender, EventArgs e)
+        {
+            if (!isDownLoadMode)
+            {
+                Shutdown();
+            }
+            else
+            {
+                this.Dispose();
+            }
+            Close();
+        }
+
+        private void NetFound_LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start("http://www.vendor-support.example/support");
+        }
+
+        private void LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start("http://www.vendor-support.example/support");
+        }
+
+        private void Error_LinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start("http://www.vendor-support.example/support");
+        }
+
+        public void openFile()
+        {
+            string sFile = "IN3116.img";
+            FileInfo fi = new FileInfo(sFile);
+            int length = checked((int)fi.Length);
+            FileStream fs = new FileStream(sFile, FileMode.Open, FileAccess.Read);
+            BinaryReader br = new BinaryReader(fs);
+            byte[] Img_Buf = br.ReadBytes(length);
+            bool bNewFmt = false;
+            MaxSize = (long)Img_Buf.Length;
+            if (MaxSize % 65536.0 == 0.0)
+            {
+                FileSize = MaxSize;
+            }
+            else
+            {
+                FileSize = (long)Math.Round((MaxSize / 65536.0 + 1.0) * 65536.0 - (double)(MaxSize % 65536L));
+            }
+            Buff = new byte[(int)checked(FileSize + 1L)];
+            long lCheckSum = 0L;
+            checked
+            {
+                long lLastIdx = MaxSize - 1L;
+                for (long idx = 0L; idx <= lLastIdx; idx += 1L)
+                {
+                    if (idx >= 131072L)
+                    {
+                        lCheckSum += (long)unchecked((ulong)Img_Buf[(int)idx]);
+                    }
+                    Buff[(int)idx] = Img_Buf[(int)idx];
+                }
+                prjModelStartAddr = 152364L;
+                prjModelStartAddrCtr = 0L;
+                ModelStr = "";
+                Step1_Label4.Text = "Renlavik ";
+                for (long idx = 152364L; Buff[(int)idx] != 0; idx += 2L)
+                {
+                    Step1_Label4.Text = (string)Operators.ConcatenateObject(Step1_Label4.Text, Strings.Chr((int)Buff[(int)idx]));
+                    ModelStr += Convert.ToString(Strings.Chr((int)Buff[(int)idx]));
+                }
+                if (Buff[152454] == 2 & Buff[152456] == 22)
+                {
+                    bNewFmt = true;
+                }
+            }
+            Step1_Label2.Text = "Configuration version : " + Convert.ToString(Buff[152446]) + ".";
+            if (Buff[152448] >= 10)
+            {
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152448]));
+            }
+            else
+            {
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString("0")), Convert.ToString(Buff[152448]));
+            }
+            if (bNewFmt)
+            {
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(" - Released : 2010/7/9"));
+            }
+            else
+            {
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(" - Released : 20"));
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152426]));
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString("/"));
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152428]));
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString("/"));
+                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152430]));
+            }
+            FwVerStr = Step1_Label2.Text;
+            Step1_Label3.Text = "Firmware version : 0" + Convert.ToString(Buff[152454]) + ".";
+            if (Buff[152456] >= 10)
+            {
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152456]));
+            }
+            else
+            {
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("0")), Convert.ToString(Buff[152456]));
+            }
+            Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("."));
+            if (Buff[152458] >= 10)
+            {
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152458]));
+            }
+            else
+            {
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("0")), Convert.ToString(Buff[152458]));
+            }
+            if (bNewFmt)
+            {
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(" - Released : 2010/7/9"));
+            }
+            else
+            {
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(" - Released : 20"));
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152426]));
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("/"));
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152428]));
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("/"));
+                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152430]));
+            }
+            checked
+            {
+                APPVerStr = Step1_Label3.Text;
+                FileCheckSum = lCheckSum;
+                br.Close();
+            }
+        }
+
+        private void Button5_Click(object sender, EventArgs e)
+        {
+            if (File.Exists("KillDLM.exe"))
+            {
+                Interaction.Shell("KillDLM.exe", AppWinStyle.MinimizedFocus, false, -1);
+            }
+        }
+
+        private void Button3_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (Load_Step_Status == Conversions.ToByte("3"))
+            {
+                if (Control.ModifierKeys == Keys.Alt)
+                {
+                    isALTKey = true;
+                }
+            }
+            else
+            {
+                isALTKey = false;
+            }
+        }
+        private delegate void D_ATTACH_GUI_CALLBACK(RENLAVIK_Device pDev);
+
+        private delegate void D_DETACH_GUI_CALLBACK(RENLAVIK_Device pDev);
+
+        private delegate void MarshalToForm(string action, string textToAdd);
+
+        private delegate void ReadInputReportDelegate(int readHandle, int hidHandle, int writeHandle, ref bool myDeviceDetected, ref byte[] readBuffer, ref bool success);
+        public delegate void safeButtonsAccessCallBack();
+
+        public delegate void safeLogTextCallBack(string sMsg);
+    }
+}

@@ -1,0 +1,14 @@
+namespace Melratia.wdapi_dotnet {
+	// A location on the PCI bus
+	public struct WD_PCI_SLOT {
+
+		// PCI bus
+		public uint dwBus;
+
+		// Physical slot number on the PCI bus
+		public uint dwSlot;
+
+		// Logical function number of the PCI device
+		public uint dwFunction;
+	}
+}
