@@ -2,6 +2,9 @@ namespace Melratia.wdapi_dotnet {
 	// A location on the PCI bus
 	public struct WD_PCI_SLOT {
 
+		// Native size in bytes
+		public const int Size = 12;
+
 		// PCI bus
 		public uint dwBus;
 

@@ -241,9 +241,8 @@ namespace Melratia.wdapi_dotnet
                 UserPageTableSize = 256;
 
             int size = (int)UserPageTableSize;
-            // A new array is made only when the count differs from 256, so in the 256 case Page
-            // must already hold at least 256 entries.
-            if (size != 256)
+            // A new array is made unless Page already holds the 256 entries of the fixed table.
+            if (size != 256 || wdDma.Page == null || wdDma.Page.Length != 256)
             {
                 wdDma.Page = new WD_DMA_PAGE[size];
                 wdDma.Page.Initialize(); 

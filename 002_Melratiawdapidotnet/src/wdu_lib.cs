@@ -183,5 +183,47 @@ namespace Melratia.wdapi_dotnet
         public IntPtr pConfigs; // WDU_CONFIGURATION*
         public IntPtr pActiveConfig; //selected configuration
     };
+
+    // Devices to match (0 matches any)
+    [StructLayout(LayoutKind.Sequential)]
+    public struct WDU_MATCH_TABLE
+    {
+        public UInt16 wVendorId;
+        public UInt16 wProductId;
+    };
+
+    // Callbacks of the driver and their user data
+    [StructLayout(LayoutKind.Sequential)]
+    public struct WDU_EVENT_TABLE
+    {
+        public D_WDU_ATTACH_CALLBACK pfDeviceAttach;
+        public D_WDU_DETACH_CALLBACK pfDeviceDetach;
+        public D_WDU_POWER_CHANGE_CALLBCAK pfPowerChange;
+        public IntPtr pUserData;
+    };
+    #endregion
+
+    #region Functions
+    // PInvoke for the USB functions of wdapi900.dll
+    public class wdu_lib
+    {
+        [DllImport("wdapi900.dll", EntryPoint = "WDU_Init")]
+        public static extern uint WDU_Init(out WDU_HANDLE phDriver, WDU_MATCH_TABLE[] pMatchTables, uint dwNumMatchTables, ref WDU_EVENT_TABLE pEventTable, string sDriverName, string sLicense);
+
+        [DllImport("wdapi900.dll", EntryPoint = "WDU_Uninit")]
+        public static extern void WDU_Uninit(WDU_HANDLE hDriver);
+
+        [DllImport("wdapi900.dll", EntryPoint = "WDU_Transfer")]
+        public static extern uint WDU_Transfer(WDU_HANDLE hDevice, uint dwPipeNum, uint fRead, uint dwOptions, byte[] pBuffer, uint dwBufferSize, out uint pdwBytesTransferred, byte[] pSetupPacket, uint dwTimeout);
+
+        [DllImport("wdapi900.dll", EntryPoint = "WDU_HaltTransfer")]
+        public static extern uint WDU_HaltTransfer(WDU_HANDLE hDevice, uint dwPipeNum);
+
+        [DllImport("wdapi900.dll", EntryPoint = "WDU_ResetPipe")]
+        public static extern uint WDU_ResetPipe(WDU_HANDLE hDevice, uint dwPipeNum);
+
+        [DllImport("wdapi900.dll", EntryPoint = "WDU_SetInterface")]
+        public static extern uint WDU_SetInterface(WDU_HANDLE hDevice, uint dwInterfaceNum, uint dwAlternateSetting);
+    }
     #endregion
 }
