@@ -1,4 +1,4 @@
-using global::renlavik_lib;
+using global::Melratia.renlavik_lib;
 using global::System.Diagnostics;
 
 namespace fennera

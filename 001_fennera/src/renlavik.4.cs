@@ -49,177 +49,23 @@ namespace fennera
 
         internal virtual Label Step1_Label8 { get; set; }
 
-        internal virtual Label Step1_Label3 { get; set; }
+        internal virtual Label Step1_Label_Item { get; set; }
 
-        internal virtual Label Step1_Label2 { get; set; }
+        internal virtual PictureBox Step1_PictureBox { get; set; }
 
-        internal virtual Button Button1 { get; set; }
+        internal virtual PictureBox PictureBox_logo { get; set; }
 
-        internal virtual Label Step1_Label1 { get; set; }
+        internal virtual Panel Panel1 { get; set; }
 
-        internal virtual PictureBox Step2_3_PictureBox { get; set; }
+        internal virtual Label lblNumDevices { get; set; }
 
-        internal virtual Label Step2_Label1 { get; set; }
+        internal virtual Label lblNumDevicesText { get; set; }
 
-        internal virtual Label Step2_Label2 { get; set; }
+        internal virtual Label lbLog { get; set; }
 
-        internal virtual Label Step2_Label3 { get; set; }
+        internal virtual TextBox txtLog { get; set; }
 
-        internal virtual Label Step2_Label4 { get; set; }
-
-        internal virtual Label Step2_Label5 { get; set; }
-
-        internal virtual Label Step3_Label1 { get; set; }
-
-        internal virtual Label Step3_Label2 { get; set; }
-
-        internal virtual Label Step3_Label3 { get; set; }
-
-        internal virtual Label Step3_Label4 { get; set; }
-
-        internal virtual Label Step3_Label5 { get; set; }
-
-        internal virtual Button Button4 { get; set; }
-
-        internal virtual Button Button3 { get; set; }
-
-        internal virtual Button Button2 { get; set; }
-
-        internal virtual Label Step4_Label1 { get; set; }
-
-        internal virtual Label Step4_Label2 { get; set; }
-
-        internal virtual Label Step4_Label3 { get; set; }
-
-        internal virtual Label Step4_Label4 { get; set; }
-
-        internal virtual Label Step4_Label5 { get; set; }
-
-        internal virtual Label Step4_Label6 { get; set; }
-
-        internal virtual Label Step4_Label7 { get; set; }
-
-        internal virtual Label Step5_Label1 { get; set; }
-
-        internal virtual ProgressBar Step5_ProgressBar { get; set; }
-
-        internal virtual Label Step5_Label2 { get; set; }
-
-        internal virtual Label Step5_Progress_Info { get; set; }
-
-        internal virtual Label Step4_Label8 { get; set; }
-
-        internal virtual Label Step5_Status_info { get; set; }
-
-        internal virtual Label Step5_Label3 { get; set; }
-
-        internal virtual Label Step5_Label4 { get; set; }
-
-        internal virtual Label Step5_Label5 { get; set; }
-
-        internal virtual Label Step5_Label6 { get; set; }
-
-        internal virtual Label Step6_Label1 { get; set; }
-
-        internal virtual Label Step6_Label2 { get; set; }
-
-        internal virtual Label Step6_Label3 { get; set; }
-
-        internal virtual Label Step6_Label4 { get; set; }
-
-        internal virtual Label Step6_Label5 { get; set; }
-
-        internal virtual Label Step6_Label6 { get; set; }
-
-        internal virtual Label Step6_Label7 { get; set; }
-
-        internal virtual Label NetFound_Label1 { get; set; }
-
-        internal virtual Label NetFound_Label2 { get; set; }
-
-        internal virtual Label NetFound_Label9 { get; set; }
-
-        internal virtual Label NetFound_Label3 { get; set; }
-
-        internal virtual Label NetFound_Label4 { get; set; }
-
-        internal virtual Label NetFound_Label5 { get; set; }
-
-        internal virtual Label NetFound_Label6 { get; set; }
-
-        internal virtual Label NetFound_Label7 { get; set; }
-
-        internal virtual Label NetFound_Label8 { get; set; }
-
-        internal virtual LinkLabel NetFound_LinkLabel1 { get; set; }
-
-        internal virtual Label NetFound_Label10 { get; set; }
-
-        internal virtual ProgressBar Found_ProgressBar { get; set; }
-
-        protected internal virtual Panel Found_Panel2 { get; set; }
-
-        internal virtual Label Found_Label2 { get; set; }
-
-        internal virtual Label Found_Label1 { get; set; }
-
-        internal virtual Label NoCompatible_Label1 { get; set; }
-
-        internal virtual Label NoCompatible_Label10 { get; set; }
-
-        internal virtual Label NoCompatible_Label2 { get; set; }
-
-        internal virtual Label NoCompatible_Label3 { get; set; }
-
-        internal virtual Label NoCompatible_Label4 { get; set; }
-
-        internal virtual Label NoCompatible_Label5 { get; set; }
-
-        internal virtual Label NoCompatible_Label6 { get; set; }
-
-        internal virtual Label NoCompatible_Label7 { get; set; }
-
-        internal virtual Label NoCompatible_Label8 { get; set; }
-
-        internal virtual Label NoCompatible_Label9 { get; set; }
-
-        internal virtual Label NoCompatible_Label11 { get; set; }
-
-        internal virtual Label NoCompatible_Label13 { get; set; }
-
-        internal virtual Label NoCompatible_Label12 { get; set; }
-
-        internal virtual LinkLabel NoCompatible_LinkLabel { get; set; }
-
-        internal virtual Label Error_Label { get; set; }
-
-        internal virtual Label Error_Label1 { get; set; }
-
-        internal virtual Label Error_Label2 { get; set; }
-
-        internal virtual Label Error_Label3 { get; set; }
-
-        internal virtual Label Error_Label4 { get; set; }
-
-        internal virtual Label Error_Label5 { get; set; }
-
-        internal virtual Label Error_Label6 { get; set; }
-
-        internal virtual Label Error_Label7 { get; set; }
-
-        internal virtual Label Error_Label8 { get; set; }
-
-        internal virtual Label Error_Label9 { get; set; }
-
-        internal virtual Label Error_Label10 { get; set; }
-
-        internal virtual Label Error_Label11 { get; set; }
-
-        internal virtual LinkLabel Error_LinkLabel { get; set; }
-
-        internal virtual Label Step4_Label9 { get; set; }
-
-        internal virtual Label Step5_Label7 { get; set; }
+        private System.ComponentModel.IContainer components;
 
         private byte Load_Step_Status;
 
@@ -246,6 +92,202 @@ namespace fennera
         private bool isDownLoadMode;
 
         private bool isALTKey;
+
+        //*********************************************************************
+        //*   HID device of the projector
+        //*********************************************************************
+        private Hid MyHID;
+
+        private DeviceManagement MyDeviceManagement = new DeviceManagement();
+
+        private byte HIDStatus;
+
+        private byte[] OutBuffer = new byte[65];
+
+        private byte[] InBuffer = new byte[65];
+
+        private int ReadHandle;
+
+        private int WriteHandle;
+
+        private int HIDHandle;
+
+        private bool MyDeviceDetected;
+
+        private int ReadCounter;
+
+        private string SerialNumber = "";
+
+        private string MyDevicePathName;
+
+        private IntPtr DeviceNotificationHandle;
+
+        private string HIDUsage;
+
+        private bool ExclusiveAccess;
+
+        private bool isB151;
+
+        //*********************************************************************
+        //*   USB device of the projector in download mode
+        //*********************************************************************
+        private RENLAVIK_DeviceManager uDevManager;
+
+        private bool isOpenDevice;
+
+        // the Melratia windrvr6 .sys device driver
+        private const string DEFAULT_DRIVER_NAME = "windrvr6";
+
+        // the WinDriver registration string of a licensed copy goes here
+        private const string DEFAULT_LICENSE_STRING = "";
+
+        private const int TIME_OUT = 10000;
+
+        private byte USB_Status;
+
+        private int SystemFlag;
+
+        private int FoundDriverCounter;
+
+        private int loaderTimer;
+
+        private int ShellReturnValue;
+
+        private bool EnterProgrammingModeFlag;
+
+        private bool isChinaMode;
+
+        private bool isModelName;
+
+        private int FoundProjectorCtr;
+
+        private string prjModelStr = "";
+
+        //*********************************************************************
+        //*   Download of the image
+        //*********************************************************************
+        private int ItemLength;
+
+        private int ItemCounter;
+
+        private byte DownLoadStatus;
+
+        private long BuffCtr;
+
+        private long SetFlashSize;
+
+        private byte[] m_buffer;
+
+        private long DownLoadCtr;
+
+        private int DownLoadSizeCtr;
+
+        private long ProgressBarCtr;
+
+        private byte DownLoadSize;
+
+        private byte DownLoadsCtr;
+
+        private int dwSize;
+
+        private byte[] TestItem = { 0, 14, 15, 16, 17, 18, 19, 20, 21, 10, 9, 4, 7, 8, 11, 5, 22, 2, 1, 31 };
+
+        private byte[] TestItem1 = { 3, 6, 8, 11 };
+
+        //*********************************************************************
+        //*   USB command arrays: 02, sequence, 00, length, 00, command, 
+        //*   parameters, check sum
+        //*********************************************************************
+        private byte[] ReadStatusArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x00, 0x00 };
+
+        private byte[] UnlockFirstArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x01, 0x00 };
+
+        private byte[] UnlockSecondArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x02, 0x00 };
+
+        private byte[] StartAddrArray = { 0x02, 0x00, 0x00, 0x05, 0x00, 0x30, 0x03, 0x00, 0x00, 0x00, 0x00 };
+
+        private byte[] FlaseEraseArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x04, 0x00 };
+
+        private byte[] ProgramModeArray = { 0x02, 0x00, 0x00, 0x03, 0x00, 0x30, 0x05, 0x01, 0x00 };
+
+        private byte[] FlashSizeArray = { 0x02, 0x00, 0x00, 0x05, 0x00, 0x30, 0x06, 0x00, 0x00, 0x00, 0x00 };
+
+        private byte[] FlashCheckSumArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x08, 0x00 };
+
+        private byte[] FlashTypeArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x09, 0x00 };
+
+        private byte[] FlashManufacturerArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x0A, 0x00 };
+
+        private byte[] ReturnCheckSumArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x0B, 0x00 };
+
+        private byte[] FlashIDArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x0C, 0x00 };
+
+        private byte[] EnterProgrammingModeArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x0E, 0x00 };
+
+        private byte[] ReadingDeviceStatusArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x0F, 0x00 };
+
+        private byte[] SettingSkipSoftwareDeviceArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x10, 0x00 };
+
+        private byte[] SettingLongIDOnDeviceArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x11, 0x00 };
+
+        private byte[] SpecialModeCommandArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x12, 0x00 };
+
+        private byte[] SpecialModeCommandCompleteArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x13, 0x00 };
+
+        private byte[] SettingSkipSoftwarePcArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x14, 0x00 };
+
+        private byte[] SettingLongIDOnPcArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x15, 0x00 };
+
+        //*********************************************************************
+        //*   HID command arrays: 02, 00, 00, 02, 00, 31, command, check sum
+        //*********************************************************************
+        private byte[] HIDDownLoadModeArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x31, 0x17, 0x4A };
+
+        private byte[] SerialNumberArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x31, 0x18, 0x4B };
+
+        private byte[] MonitorOutArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x31, 0x1A, 0x4D };
+
+        private byte[] PowerOffArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x31, 0x1B, 0x4E };
+
+        private byte[] PowerOnArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x31, 0x1C, 0x4F };
+
+        private byte[] PasswordArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x31, 0x1D, 0x50 };
+
+        private byte[] B151Array = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x31, 0x1E, 0x51 };
+
+        //*********************************************************************
+        //*   renlavik function is to build the form and hook its Load and 
+        //*   Closing events.
+        //*********************************************************************
+        public renlavik()
+        {
+            InitializeComponent();
+            Load += renlavik_Load;
+            Closing += renlavik_Closing;
+        }
+
+        // Form overrides dispose to clean up the component list.
+        [DebuggerNonUserCode()]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing && components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+
+        [STAThread]
+        public static void Main()
+        {
+            Application.Run(new renlavik());
+        }
 
         public void DisableItem(byte Step_Value)
         {

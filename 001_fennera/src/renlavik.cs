@@ -452,6 +452,7 @@ public partial class renlavik : System.Windows.Forms.Form
         renlavik form = this;
         DeviceTabPage tp = new DeviceTabPage(ref form, ref pDev);
         tabDevices.Controls.Add(tp);
+        UpdateButtons();
     }
 
     private void UserDeviceDetach(RENLAVIK_Device pDev)

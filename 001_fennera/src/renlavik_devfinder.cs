@@ -94,6 +94,15 @@ namespace fennera {
         private Label _Step6_Label6;
         private Label _Step6_Label7;
         private OpenFileDialog _OpenFileDialog1;
+        private Button _btExit;
+        private Button _btLogClear;
+        private Button _btActiveAltSetChange;
+        private TabControl _tabDevices;
+        private Button _btPipeWrite;
+        private Button _btPipeRead;
+        private Button _btPipeListen;
+        private Button _btPipeReset;
+        private System.Windows.Forms.Timer _Timer1;
         internal virtual Label NetFound_Label1 {
             get {
                 return this._NetFound_Label1;
@@ -927,6 +936,150 @@ namespace fennera {
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
                 this._OpenFileDialog1 = value;
+            }
+        }
+        internal virtual Button btExit {
+            get {
+                return this._btExit;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.btExit_Click);
+                if (this._btExit != null) {
+                    this._btExit.Click -= value2;
+                }
+                this._btExit = value;
+                if (this._btExit != null) {
+                    this._btExit.Click += value2;
+                }
+            }
+        }
+        internal virtual Button btLogClear {
+            get {
+                return this._btLogClear;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.btLogClear_Click);
+                if (this._btLogClear != null) {
+                    this._btLogClear.Click -= value2;
+                }
+                this._btLogClear = value;
+                if (this._btLogClear != null) {
+                    this._btLogClear.Click += value2;
+                }
+            }
+        }
+        internal virtual Button btActiveAltSetChange {
+            get {
+                return this._btActiveAltSetChange;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.btActiveAltSetChange_Click);
+                if (this._btActiveAltSetChange != null) {
+                    this._btActiveAltSetChange.Click -= value2;
+                }
+                this._btActiveAltSetChange = value;
+                if (this._btActiveAltSetChange != null) {
+                    this._btActiveAltSetChange.Click += value2;
+                }
+            }
+        }
+        internal virtual TabControl tabDevices {
+            get {
+                return this._tabDevices;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.tabDevices_SelectedIndexChanged);
+                if (this._tabDevices != null) {
+                    this._tabDevices.SelectedIndexChanged -= value2;
+                }
+                this._tabDevices = value;
+                if (this._tabDevices != null) {
+                    this._tabDevices.SelectedIndexChanged += value2;
+                }
+            }
+        }
+        internal virtual Button btPipeWrite {
+            get {
+                return this._btPipeWrite;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.btPipeWrite_Click);
+                if (this._btPipeWrite != null) {
+                    this._btPipeWrite.Click -= value2;
+                }
+                this._btPipeWrite = value;
+                if (this._btPipeWrite != null) {
+                    this._btPipeWrite.Click += value2;
+                }
+            }
+        }
+        internal virtual Button btPipeRead {
+            get {
+                return this._btPipeRead;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.btPipeRead_Click);
+                if (this._btPipeRead != null) {
+                    this._btPipeRead.Click -= value2;
+                }
+                this._btPipeRead = value;
+                if (this._btPipeRead != null) {
+                    this._btPipeRead.Click += value2;
+                }
+            }
+        }
+        internal virtual Button btPipeListen {
+            get {
+                return this._btPipeListen;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.btPipeListen_Click);
+                if (this._btPipeListen != null) {
+                    this._btPipeListen.Click -= value2;
+                }
+                this._btPipeListen = value;
+                if (this._btPipeListen != null) {
+                    this._btPipeListen.Click += value2;
+                }
+            }
+        }
+        internal virtual Button btPipeReset {
+            get {
+                return this._btPipeReset;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.btPipeReset_Click);
+                if (this._btPipeReset != null) {
+                    this._btPipeReset.Click -= value2;
+                }
+                this._btPipeReset = value;
+                if (this._btPipeReset != null) {
+                    this._btPipeReset.Click += value2;
+                }
+            }
+        }
+        internal virtual System.Windows.Forms.Timer Timer1 {
+            get {
+                return this._Timer1;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set {
+                EventHandler value2 = new EventHandler(this.Timer1_Tick);
+                if (this._Timer1 != null) {
+                    this._Timer1.Tick -= value2;
+                }
+                this._Timer1 = value;
+                if (this._Timer1 != null) {
+                    this._Timer1.Tick += value2;
+                }
             }
         }
     }
