@@ -67,6 +67,17 @@ namespace Tests
         }
 
         [Fact]
+        public void FailedTransferLogsItsStatus()
+        {
+            using (Wizard w = Attached())
+            {
+                Answer(w, new[] { "txtCount", "9", "txtSetupPacket", "80 06 00 02 00 00 09 00" });
+                Tab(w).SetPipeListView(0);
+                Click(w, "btPipeRead", "Transfer Failed! Error C0000004: USBD: Stall PID");
+            }
+        }
+
+        [Fact]
         public void TransferInputThatCannotBeReadIsRefused()
         {
             using (Wizard w = Attached())

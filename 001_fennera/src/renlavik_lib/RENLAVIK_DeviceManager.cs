@@ -107,9 +107,15 @@ namespace Melratia.renlavik_lib
             WDU_INTERFACE[] interfaces = new WDU_INTERFACE[config.dwNumInterfaces];
             for (int i = 0; i < interfaces.Length; i++)
             {
-                interfaces[i] = (WDU_INTERFACE)Marshal.PtrToStructure(new IntPtr(config.pInterfaces.ToInt64() + i * Marshal.SizeOf(typeof(WDU_INTERFACE))), typeof(WDU_INTERFACE));
+                interfaces[i] = (WDU_INTERFACE)NativeArrayItem(config.pInterfaces, i, typeof(WDU_INTERFACE));
             }
             return interfaces;
+        }
+
+        // item i of a native array of structures
+        private static object NativeArrayItem(IntPtr array, int i, Type type)
+        {
+            return Marshal.PtrToStructure(new IntPtr(array.ToInt64() + i * Marshal.SizeOf(type)), type);
         }
 
         // the control pipe, then the pipes of each interface's active setting
@@ -122,7 +128,7 @@ namespace Melratia.renlavik_lib
                 WDU_ALTERNATE_SETTING alt = (WDU_ALTERNATE_SETTING)Marshal.PtrToStructure(iface.pActiveAltSetting, typeof(WDU_ALTERNATE_SETTING));
                 for (int i = 0; i < alt.Descriptor.bNumEndpoints; i++)
                 {
-                    list.Add(new RENLAVIK_Pipe(this, (WDU_PIPE_INFO)Marshal.PtrToStructure(new IntPtr(alt.pPipes.ToInt64() + i * Marshal.SizeOf(typeof(WDU_PIPE_INFO))), typeof(WDU_PIPE_INFO))));
+                    list.Add(new RENLAVIK_Pipe(this, (WDU_PIPE_INFO)NativeArrayItem(alt.pPipes, i, typeof(WDU_PIPE_INFO))));
                 }
             }
             pipes = (RENLAVIK_Pipe[])list.ToArray(typeof(RENLAVIK_Pipe));
