@@ -86,5 +86,40 @@ namespace Tests
                 Assert.True((bool)w["isOpenDevice"]);
             }
         }
+        [Fact]
+        public void ClosingBeforeDownloadModeClosesTheHid()
+        {
+            using (Wizard w = new Wizard(Wizard.Image("IN3116"), Wizard.Flash("IN3116")))
+            {
+                w.Next(); w.Next(); w.Next();
+                while (!(bool)w["isDownLoadMode"])
+                {
+                    w.Tick();
+                }
+                w.Form.Close();
+                Assert.True(w.Form.IsDisposed);
+                Assert.False((bool)w["MyDeviceDetected"]);
+            }
+        }
+
+        [Fact]
+        public void HidLostDuringTheSerialRequestIsFoundAgain()
+        {
+            using (Wizard w = new Wizard(Wizard.Image("IN3116"), Wizard.Flash("IN3116")))
+            {
+                w.Next(); w.Next(); w.Next();
+                while ((byte)w["HIDStatus"] != 25)
+                {
+                    w.Tick();
+                }
+                fennera.FileIOApiDeclarations.CloseHandle((int)w["ReadHandle"]);
+                for (int i = 0; i < 12; i++)
+                {
+                    w.Tick();
+                }
+                Assert.Equal((byte)23, w["HIDStatus"]);
+                Assert.Equal("RV0000001", w["SerialNumber"]);
+            }
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace Tests
                 Assert.Equal(w.Find<Label>("Step1_Label3").Text, w.Find<Label>("Step6_Label3").Text);
                 Assert.Contains("Restart: Restart Projector Manager", w.ClosedDialogs);
                 Assert.True((bool)w["isB151"]);
+                Assert.Equal((byte)1, ((byte[])w["ProgramModeArray"])[7]);
                 byte[] flash = File.ReadAllBytes(w.FlashFile);
                 image[152362] = 8;
                 Assert.True(flash.Length > image.Length);

@@ -970,6 +970,7 @@ namespace fennera
 
 		private byte HexDigitValue(string digit)
 		{
+			digit = Strings.UCase(digit);
 			if (Operators.CompareString(digit, "A", false) >= 0 & Operators.CompareString(digit, "F", false) <= 0)
 			{
 				return (byte) (digit[0] - 'A' + 10);

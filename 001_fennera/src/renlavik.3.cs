@@ -241,7 +241,7 @@ namespace fennera
                         m_buffer = new byte[dwSize - 1 + 1];
 
                         // Build the buffer =============
-                        m_buffer = ProgramModeArray;
+                        ProgramModeArray.CopyTo(m_buffer, 0);
                         m_buffer[1] = DownLoadsCtr;
                         m_buffer[7] = 0x2;
 
@@ -575,6 +575,7 @@ namespace fennera
                         Enabled = true;
                         var restartgForm1 = new Restart();
                         restartgForm1.ShowDialog();
+                        restartgForm1.Dispose();
                         break;
                     }
 
@@ -599,6 +600,7 @@ namespace fennera
                         Step6_PictureBox.Image = My.Resources.Resources.redGotArrow;
                         var restartgForm2 = new Restart();
                         restartgForm2.ShowDialog();
+                        restartgForm2.Dispose();
                         break;
                     }
 
@@ -651,6 +653,7 @@ namespace fennera
                         this.Enabled = true;
                         var restartgForm = new Restart();
                         restartgForm.ShowDialog();
+                        restartgForm.Dispose();
                         break;
                     }
 
@@ -678,6 +681,7 @@ namespace fennera
                         this.Enabled = true;
                         var restartgForm = new Restart();
                         restartgForm.ShowDialog();
+                        restartgForm.Dispose();
                         break;
                     }
             }

@@ -299,6 +299,7 @@ public partial class renlavik : System.Windows.Forms.Form
         FileIOApiDeclarations.SECURITY_ATTRIBUTES security = new FileIOApiDeclarations.SECURITY_ATTRIBUTES();
 
         MyDeviceDetected = false;
+        isDownLoadMode = false;
 
         security.lpSecurityDescriptor = 0;
         security.bInheritHandle = -1;
@@ -493,7 +494,7 @@ public partial class renlavik : System.Windows.Forms.Form
     //*********************************************************************
     private void renlavik_Closing(System.Object eventSender, System.EventArgs eventArgs)
 	{
-        if (!isDownLoadMode)
+        if (!isDownLoadMode || uDevManager == null)
         {
             // Stop receiving WM_DEVICECHANGE messages
             Shutdown();
