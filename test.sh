@@ -3,9 +3,9 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build -c Release tests/Tests.csproj
-dotnet build -c Release 002_Melratiawdapidotnet/examples/MarshalExample.csproj
-mono 002_Melratiawdapidotnet/examples/bin/Release/net48/MarshalExample.exe
-for dir in 001_fennera/bin/Release/net48 tests/bin/Release/net48; do
+dotnet build -c Release Melratia.wdapi_dotnet/examples/MarshalExample.csproj
+mono Melratia.wdapi_dotnet/examples/bin/Release/net48/MarshalExample.exe
+for dir in fennera/bin/Release/net48 tests/bin/Release/net48; do
     gcc -shared -fPIC -pthread -o "$dir/libwdapi900.so" stubs/wdapi900/wdapi900.c
     mcs -out:"$dir/KillDLM.exe" stubs/hosts/KillDLM.cs
     mcs -out:"$dir/loader.exe" stubs/hosts/loader.cs
