@@ -54,7 +54,7 @@ namespace Tests
             {
                 w.Search();
                 Assert.Equal(7, w.Page);
-                Assert.True(w.Find<Label>("NetFound_Label1").Visible);
+                Assert.True(w.Find<Label>("NotFound_Label1").Visible);
                 Assert.Equal(2, w.ClosedDialogs.FindAll(d => d.EndsWith(": Notice ")).Count);
                 Assert.Equal("0", w.Find<Label>("lblNumDevices").Text);
             }

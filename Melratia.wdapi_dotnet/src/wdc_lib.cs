@@ -445,9 +445,9 @@ namespace Melratia.wdapi_dotnet
         public override IntPtr MarshalManagedToNative(Object ManagedObj)
         { 
             wdcDevice = ManagedObj as WDC_DEVICE;
-            IntPtr pNataiveObj;
-            pNataiveObj = wdcDevice.hDev;
-            return pNataiveObj;
+            IntPtr pNativeObj;
+            pNativeObj = wdcDevice.hDev;
+            return pNativeObj;
         }
 
         //Data size in bytes

@@ -46,7 +46,7 @@ namespace Melratia.wdapi_dotnet
     /// Same one-byte return marshaling as the attach callback.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public delegate bool D_WDU_POWER_CHANGE_CALLBCAK(WDU_HANDLE hDevice, int dwPowerState, IntPtr pUserData);
+    public delegate bool D_WDU_POWER_CHANGE_CALLBACK(WDU_HANDLE hDevice, int dwPowerState, IntPtr pUserData);
 
     /// <summary>
     /// Sequential layout with default packing, so the 16-bit fields may be padded to even offsets.
@@ -198,7 +198,7 @@ namespace Melratia.wdapi_dotnet
     {
         public D_WDU_ATTACH_CALLBACK pfDeviceAttach;
         public D_WDU_DETACH_CALLBACK pfDeviceDetach;
-        public D_WDU_POWER_CHANGE_CALLBCAK pfPowerChange;
+        public D_WDU_POWER_CHANGE_CALLBACK pfPowerChange;
         public IntPtr pUserData;
     };
     #endregion

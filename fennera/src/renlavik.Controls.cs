@@ -7,17 +7,17 @@ namespace fennera {
 
     public partial class renlavik : Form {
 
-        private Label _NetFound_Label1;
-        private Label _NetFound_Label2;
-        private Label _NetFound_Label9;
-        private Label _NetFound_Label3;
-        private Label _NetFound_Label4;
-        private Label _NetFound_Label5;
-        private Label _NetFound_Label6;
-        private Label _NetFound_Label7;
-        private Label _NetFound_Label8;
-        private LinkLabel _NetFound_LinkLabel1;
-        private Label _NetFound_Label10;
+        private Label _NotFound_Label1;
+        private Label _NotFound_Label2;
+        private Label _NotFound_Label9;
+        private Label _NotFound_Label3;
+        private Label _NotFound_Label4;
+        private Label _NotFound_Label5;
+        private Label _NotFound_Label6;
+        private Label _NotFound_Label7;
+        private Label _NotFound_Label8;
+        private LinkLabel _NotFound_LinkLabel1;
+        private Label _NotFound_Label10;
         private ProgressBar _Found_ProgressBar;
         private Panel _Found_Panel2;
         private Label _Found_Label2;
@@ -103,110 +103,110 @@ namespace fennera {
         private Button _btPipeListen;
         private Button _btPipeReset;
         private System.Windows.Forms.Timer _Timer1;
-        internal virtual Label NetFound_Label1 {
+        internal virtual Label NotFound_Label1 {
             get {
-                return this._NetFound_Label1;
+                return this._NotFound_Label1;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label1 = value;
+                this._NotFound_Label1 = value;
             }
         }
-        internal virtual Label NetFound_Label2 {
+        internal virtual Label NotFound_Label2 {
             get {
-                return this._NetFound_Label2;
+                return this._NotFound_Label2;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label2 = value;
+                this._NotFound_Label2 = value;
             }
         }
-        internal virtual Label NetFound_Label9 {
+        internal virtual Label NotFound_Label9 {
             get {
-                return this._NetFound_Label9;
+                return this._NotFound_Label9;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label9 = value;
+                this._NotFound_Label9 = value;
             }
         }
-        internal virtual Label NetFound_Label3 {
+        internal virtual Label NotFound_Label3 {
             get {
-                return this._NetFound_Label3;
+                return this._NotFound_Label3;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label3 = value;
+                this._NotFound_Label3 = value;
             }
         }
-        internal virtual Label NetFound_Label4 {
+        internal virtual Label NotFound_Label4 {
             get {
-                return this._NetFound_Label4;
+                return this._NotFound_Label4;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label4 = value;
+                this._NotFound_Label4 = value;
             }
         }
-        internal virtual Label NetFound_Label5 {
+        internal virtual Label NotFound_Label5 {
             get {
-                return this._NetFound_Label5;
+                return this._NotFound_Label5;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label5 = value;
+                this._NotFound_Label5 = value;
             }
         }
-        internal virtual Label NetFound_Label6 {
+        internal virtual Label NotFound_Label6 {
             get {
-                return this._NetFound_Label6;
+                return this._NotFound_Label6;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label6 = value;
+                this._NotFound_Label6 = value;
             }
         }
-        internal virtual Label NetFound_Label7 {
+        internal virtual Label NotFound_Label7 {
             get {
-                return this._NetFound_Label7;
+                return this._NotFound_Label7;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label7 = value;
+                this._NotFound_Label7 = value;
             }
         }
-        internal virtual Label NetFound_Label8 {
+        internal virtual Label NotFound_Label8 {
             get {
-                return this._NetFound_Label8;
+                return this._NotFound_Label8;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label8 = value;
+                this._NotFound_Label8 = value;
             }
         }
-        internal virtual LinkLabel NetFound_LinkLabel1 {
+        internal virtual LinkLabel NotFound_LinkLabel1 {
             get {
-                return this._NetFound_LinkLabel1;
+                return this._NotFound_LinkLabel1;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.NetFound_LinkLabel1_LinkClicked);
-                if (this._NetFound_LinkLabel1 != null) {
-                    this._NetFound_LinkLabel1.LinkClicked -= value2;
+                LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.NotFound_LinkLabel1_LinkClicked);
+                if (this._NotFound_LinkLabel1 != null) {
+                    this._NotFound_LinkLabel1.LinkClicked -= value2;
                 }
-                this._NetFound_LinkLabel1 = value;
-                if (this._NetFound_LinkLabel1 != null) {
-                    this._NetFound_LinkLabel1.LinkClicked += value2;
+                this._NotFound_LinkLabel1 = value;
+                if (this._NotFound_LinkLabel1 != null) {
+                    this._NotFound_LinkLabel1.LinkClicked += value2;
                 }
             }
         }
-        internal virtual Label NetFound_Label10 {
+        internal virtual Label NotFound_Label10 {
             get {
-                return this._NetFound_Label10;
+                return this._NotFound_Label10;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                this._NetFound_Label10 = value;
+                this._NotFound_Label10 = value;
             }
         }
         internal virtual ProgressBar Found_ProgressBar {
@@ -368,7 +368,7 @@ namespace fennera {
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             set {
-                LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.LinkLabel1_LinkClicked);
+                LinkLabelLinkClickedEventHandler value2 = new LinkLabelLinkClickedEventHandler(this.NoCompatible_LinkLabel_LinkClicked);
                 if (this._NoCompatible_LinkLabel != null) {
                     this._NoCompatible_LinkLabel.LinkClicked -= value2;
                 }

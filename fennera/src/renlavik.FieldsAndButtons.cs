@@ -206,7 +206,7 @@ namespace fennera
 
         private byte[] StartAddrArray = { 0x02, 0x00, 0x00, 0x05, 0x00, 0x30, 0x03, 0x00, 0x00, 0x00, 0x00 };
 
-        private byte[] FlaseEraseArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x04, 0x00 };
+        private byte[] FlashEraseArray = { 0x02, 0x00, 0x00, 0x02, 0x00, 0x30, 0x04, 0x00 };
 
         private byte[] ProgramModeArray = { 0x02, 0x00, 0x00, 0x03, 0x00, 0x30, 0x05, 0x01, 0x00 };
 
@@ -365,17 +365,17 @@ namespace fennera
                     Step6_PictureBox.Image = Resources.White;
                     break;
                 case 7:
-                    NetFound_LinkLabel1.Hide();
-                    NetFound_Label1.Hide();
-                    NetFound_Label2.Hide();
-                    NetFound_Label3.Hide();
-                    NetFound_Label4.Hide();
-                    NetFound_Label5.Hide();
-                    NetFound_Label6.Hide();
-                    NetFound_Label7.Hide();
-                    NetFound_Label8.Hide();
-                    NetFound_Label9.Hide();
-                    NetFound_Label10.Hide();
+                    NotFound_LinkLabel1.Hide();
+                    NotFound_Label1.Hide();
+                    NotFound_Label2.Hide();
+                    NotFound_Label3.Hide();
+                    NotFound_Label4.Hide();
+                    NotFound_Label5.Hide();
+                    NotFound_Label6.Hide();
+                    NotFound_Label7.Hide();
+                    NotFound_Label8.Hide();
+                    NotFound_Label9.Hide();
+                    NotFound_Label10.Hide();
                     break;
                 case 8:
                     NoCompatible_Label1.Hide();
@@ -542,12 +542,12 @@ namespace fennera
             Close();
         }
 
-        private void NetFound_LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void NotFound_LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("http://www.vendor-support.example/support");
         }
 
-        private void LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void NoCompatible_LinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process.Start("http://www.vendor-support.example/support");
         }

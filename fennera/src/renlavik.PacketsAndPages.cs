@@ -223,11 +223,11 @@ namespace fennera
                         // ===================================================================================
                         break;
                     case 4:
-                        dwSize = System.Convert.ToInt32(FlaseEraseArray.Length);
+                        dwSize = System.Convert.ToInt32(FlashEraseArray.Length);
                         m_buffer = new byte[dwSize - 1 + 1];
 
                         // Build the buffer =============
-                        m_buffer = FlaseEraseArray;
+                        m_buffer = FlashEraseArray;
                         m_buffer[1] = DownLoadsCtr;
 
                         var loopTo14 = (long)(dwSize - 2);
@@ -417,7 +417,7 @@ namespace fennera
         {
             switch (Load_Step_Status)
             {
-                case 0: // Searching USB
+                case 0: // Welcome
                     {
                         Step1_Label1.Visible = true;
                         Step1_Label2.Visible = true;
@@ -471,14 +471,14 @@ namespace fennera
                         Step1_PictureBox.Image = My.Resources.Resources._True;
                         Step3_PictureBox.Image = My.Resources.Resources._True;
                         Step2_PictureBox.Image = My.Resources.Resources.greenGotArrow;
-                        Step2_3_PictureBox.Image = My.Resources.Resources.ConnecToUSB;
+                        Step2_3_PictureBox.Image = My.Resources.Resources.ConnectToUSB;
                         HIDStatus = 26;
                         ReadCounter = 0;
                         isChinaMode = false;
                         break;
                     }
 
-                case 4: // GetProjectorIfo
+                case 4: // Ready to update
                     {
                         Step4_Label1.Visible = true;
                         Step4_Label2.Visible = true;
@@ -573,38 +573,38 @@ namespace fennera
                         Button3.Enabled = false;
                         Button4.Enabled = true;
                         Enabled = true;
-                        var restartgForm1 = new Restart();
-                        restartgForm1.ShowDialog();
-                        restartgForm1.Dispose();
+                        var restartForm1 = new Restart();
+                        restartForm1.ShowDialog();
+                        restartForm1.Dispose();
                         break;
                     }
 
                 case 7: // Not Found
                     {
-                        NetFound_LinkLabel1.Visible = true;
-                        NetFound_Label1.Visible = true;
-                        NetFound_Label2.Visible = true;
-                        NetFound_Label3.Visible = true;
-                        NetFound_Label4.Visible = true;
-                        NetFound_Label5.Visible = true;
-                        NetFound_Label6.Visible = true;
-                        NetFound_Label7.Visible = true;
-                        NetFound_Label8.Visible = true;
-                        NetFound_Label9.Visible = true;
-                        NetFound_Label10.Visible = true;
+                        NotFound_LinkLabel1.Visible = true;
+                        NotFound_Label1.Visible = true;
+                        NotFound_Label2.Visible = true;
+                        NotFound_Label3.Visible = true;
+                        NotFound_Label4.Visible = true;
+                        NotFound_Label5.Visible = true;
+                        NotFound_Label6.Visible = true;
+                        NotFound_Label7.Visible = true;
+                        NotFound_Label8.Visible = true;
+                        NotFound_Label9.Visible = true;
+                        NotFound_Label10.Visible = true;
                         Step1_PictureBox.Image = My.Resources.Resources._True;
                         Step2_PictureBox.Image = My.Resources.Resources._True;
                         Step3_PictureBox.Image = My.Resources.Resources._True;
                         Step4_PictureBox.Image = My.Resources.Resources._True;
                         Step5_PictureBox.Image = My.Resources.Resources._Error;
                         Step6_PictureBox.Image = My.Resources.Resources.redGotArrow;
-                        var restartgForm2 = new Restart();
-                        restartgForm2.ShowDialog();
-                        restartgForm2.Dispose();
+                        var restartForm2 = new Restart();
+                        restartForm2.ShowDialog();
+                        restartForm2.Dispose();
                         break;
                     }
 
-                case 3: // Not support
+                case 3: // Searching
                     {
                         Interaction.Shell("KillDLM.exe", AppWinStyle.MinimizedFocus, false, -1);
 
@@ -651,9 +651,9 @@ namespace fennera
                         Step5_PictureBox.Image = My.Resources.Resources._Error;
                         Step6_PictureBox.Image = My.Resources.Resources.redGotArrow;
                         this.Enabled = true;
-                        var restartgForm = new Restart();
-                        restartgForm.ShowDialog();
-                        restartgForm.Dispose();
+                        var restartForm = new Restart();
+                        restartForm.ShowDialog();
+                        restartForm.Dispose();
                         break;
                     }
 
@@ -679,9 +679,9 @@ namespace fennera
                         Step5_PictureBox.Image = My.Resources.Resources._Error;
                         Step6_PictureBox.Image = My.Resources.Resources.redGotArrow;
                         this.Enabled = true;
-                        var restartgForm = new Restart();
-                        restartgForm.ShowDialog();
-                        restartgForm.Dispose();
+                        var restartForm = new Restart();
+                        restartForm.ShowDialog();
+                        restartForm.Dispose();
                         break;
                     }
             }

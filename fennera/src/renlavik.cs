@@ -39,7 +39,7 @@ public partial class renlavik : System.Windows.Forms.Form
 	}
 
     //*********************************************************************
-    //  This function is to open the Melratia windrive6 .sys device driver 
+    //  This function is to open the Melratia windrvr6 .sys device driver 
     //  by the uDev Device Manager
     //  
     //*********************************************************************
@@ -433,7 +433,7 @@ public partial class renlavik : System.Windows.Forms.Form
     }
 
     //*********************************************************************
-    //*   Melratia's uDev user control functions are with the form "UserDevieAttach"
+    //*   Melratia's uDev user control functions are with the form "UserDeviceAttach"
     //*   and "UserDeviceDetach"
     //*  
     //*********************************************************************

@@ -42,7 +42,7 @@ namespace fennera
 			this.Found_Label2 = new System.Windows.Forms.Label();
 			this.Found_Label1 = new System.Windows.Forms.Label();
 			this.Found_ProgressBar = new System.Windows.Forms.ProgressBar();
-			this.NetFound_Label9 = new System.Windows.Forms.Label();
+			this.NotFound_Label9 = new System.Windows.Forms.Label();
 			this.Step3_Label_Item1 = new System.Windows.Forms.Label();
 			this.Step4_Label_Item1 = new System.Windows.Forms.Label();
 			this.Step6_Label_Item = new System.Windows.Forms.Label();
@@ -86,16 +86,16 @@ namespace fennera
 			this.Step6_Label5 = new System.Windows.Forms.Label();
 			this.Step6_Label6 = new System.Windows.Forms.Label();
 			this.Step6_Label7 = new System.Windows.Forms.Label();
-			this.NetFound_Label1 = new System.Windows.Forms.Label();
-			this.NetFound_Label2 = new System.Windows.Forms.Label();
-			this.NetFound_Label3 = new System.Windows.Forms.Label();
-			this.NetFound_Label4 = new System.Windows.Forms.Label();
-			this.NetFound_Label5 = new System.Windows.Forms.Label();
-			this.NetFound_Label6 = new System.Windows.Forms.Label();
-			this.NetFound_Label7 = new System.Windows.Forms.Label();
-			this.NetFound_Label8 = new System.Windows.Forms.Label();
-			this.NetFound_LinkLabel1 = new System.Windows.Forms.LinkLabel();
-			this.NetFound_Label10 = new System.Windows.Forms.Label();
+			this.NotFound_Label1 = new System.Windows.Forms.Label();
+			this.NotFound_Label2 = new System.Windows.Forms.Label();
+			this.NotFound_Label3 = new System.Windows.Forms.Label();
+			this.NotFound_Label4 = new System.Windows.Forms.Label();
+			this.NotFound_Label5 = new System.Windows.Forms.Label();
+			this.NotFound_Label6 = new System.Windows.Forms.Label();
+			this.NotFound_Label7 = new System.Windows.Forms.Label();
+			this.NotFound_Label8 = new System.Windows.Forms.Label();
+			this.NotFound_LinkLabel1 = new System.Windows.Forms.LinkLabel();
+			this.NotFound_Label10 = new System.Windows.Forms.Label();
 			this.NoCompatible_Label5 = new System.Windows.Forms.Label();
 			this.NoCompatible_Label6 = new System.Windows.Forms.Label();
 			this.NoCompatible_Label7 = new System.Windows.Forms.Label();
@@ -440,15 +440,15 @@ namespace fennera
 			this.Found_ProgressBar.Size = new System.Drawing.Size(436, 23);
 			this.Found_ProgressBar.TabIndex = 111;
 			// 
-			// NetFound_Label9
+			// NotFound_Label9
 			// 
-			this.NetFound_Label9.AutoSize = true;
-			this.NetFound_Label9.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label9.Location = new System.Drawing.Point(254, 309);
-			this.NetFound_Label9.Name = "NetFound_Label9";
-			this.NetFound_Label9.Size = new System.Drawing.Size(480, 16);
-			this.NetFound_Label9.TabIndex = 108;
-			this.NetFound_Label9.Text = "For more help, and to download other firmware updates, visit our support web site ";
+			this.NotFound_Label9.AutoSize = true;
+			this.NotFound_Label9.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label9.Location = new System.Drawing.Point(254, 309);
+			this.NotFound_Label9.Name = "NotFound_Label9";
+			this.NotFound_Label9.Size = new System.Drawing.Size(480, 16);
+			this.NotFound_Label9.TabIndex = 108;
+			this.NotFound_Label9.Text = "For more help, and to download other firmware updates, visit our support web site ";
 			// 
 			// Step3_Label_Item1
 			// 
@@ -881,106 +881,106 @@ namespace fennera
 			this.Step6_Label7.TabIndex = 99;
 			this.Step6_Label7.Text = "Click Exit to exit this wizard.";
 			// 
-			// NetFound_Label1
+			// NotFound_Label1
 			// 
-			this.NetFound_Label1.AutoSize = true;
-			this.NetFound_Label1.Font = new System.Drawing.Font("Arial", 15.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label1.Location = new System.Drawing.Point(253, 22);
-			this.NetFound_Label1.Name = "NetFound_Label1";
-			this.NetFound_Label1.Size = new System.Drawing.Size(206, 24);
-			this.NetFound_Label1.TabIndex = 100;
-			this.NetFound_Label1.Text = "Projector not found";
+			this.NotFound_Label1.AutoSize = true;
+			this.NotFound_Label1.Font = new System.Drawing.Font("Arial", 15.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label1.Location = new System.Drawing.Point(253, 22);
+			this.NotFound_Label1.Name = "NotFound_Label1";
+			this.NotFound_Label1.Size = new System.Drawing.Size(206, 24);
+			this.NotFound_Label1.TabIndex = 100;
+			this.NotFound_Label1.Text = "Projector not found";
 			// 
-			// NetFound_Label2
+			// NotFound_Label2
 			// 
-			this.NetFound_Label2.AutoSize = true;
-			this.NetFound_Label2.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label2.Location = new System.Drawing.Point(254, 97);
-			this.NetFound_Label2.Name = "NetFound_Label2";
-			this.NetFound_Label2.Size = new System.Drawing.Size(343, 16);
-			this.NetFound_Label2.TabIndex = 101;
-			this.NetFound_Label2.Text = "The wizard didn’t find any connected updatable projectors.";
+			this.NotFound_Label2.AutoSize = true;
+			this.NotFound_Label2.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label2.Location = new System.Drawing.Point(254, 97);
+			this.NotFound_Label2.Name = "NotFound_Label2";
+			this.NotFound_Label2.Size = new System.Drawing.Size(343, 16);
+			this.NotFound_Label2.TabIndex = 101;
+			this.NotFound_Label2.Text = "The wizard didn’t find any connected updatable projectors.";
 			// 
-			// NetFound_Label3
+			// NotFound_Label3
 			// 
-			this.NetFound_Label3.AutoSize = true;
-			this.NetFound_Label3.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label3.Location = new System.Drawing.Point(255, 128);
-			this.NetFound_Label3.Name = "NetFound_Label3";
-			this.NetFound_Label3.Size = new System.Drawing.Size(148, 16);
-			this.NetFound_Label3.TabIndex = 102;
-			this.NetFound_Label3.Text = "To solve this problem:";
+			this.NotFound_Label3.AutoSize = true;
+			this.NotFound_Label3.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label3.Location = new System.Drawing.Point(255, 128);
+			this.NotFound_Label3.Name = "NotFound_Label3";
+			this.NotFound_Label3.Size = new System.Drawing.Size(148, 16);
+			this.NotFound_Label3.TabIndex = 102;
+			this.NotFound_Label3.Text = "To solve this problem:";
 			// 
-			// NetFound_Label4
+			// NotFound_Label4
 			// 
-			this.NetFound_Label4.AutoSize = true;
-			this.NetFound_Label4.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label4.Location = new System.Drawing.Point(255, 160);
-			this.NetFound_Label4.Name = "NetFound_Label4";
-			this.NetFound_Label4.Size = new System.Drawing.Size(441, 16);
-			this.NetFound_Label4.TabIndex = 103;
-			this.NetFound_Label4.Text = "- Make sure that cables are correctly and securely connected between the ";
+			this.NotFound_Label4.AutoSize = true;
+			this.NotFound_Label4.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label4.Location = new System.Drawing.Point(255, 160);
+			this.NotFound_Label4.Name = "NotFound_Label4";
+			this.NotFound_Label4.Size = new System.Drawing.Size(441, 16);
+			this.NotFound_Label4.TabIndex = 103;
+			this.NotFound_Label4.Text = "- Make sure that cables are correctly and securely connected between the ";
 			// 
-			// NetFound_Label5
+			// NotFound_Label5
 			// 
-			this.NetFound_Label5.AutoSize = true;
-			this.NetFound_Label5.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label5.Location = new System.Drawing.Point(264, 176);
-			this.NetFound_Label5.Name = "NetFound_Label5";
-			this.NetFound_Label5.Size = new System.Drawing.Size(170, 16);
-			this.NetFound_Label5.TabIndex = 104;
-			this.NetFound_Label5.Text = "projector and this computer.";
+			this.NotFound_Label5.AutoSize = true;
+			this.NotFound_Label5.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label5.Location = new System.Drawing.Point(264, 176);
+			this.NotFound_Label5.Name = "NotFound_Label5";
+			this.NotFound_Label5.Size = new System.Drawing.Size(170, 16);
+			this.NotFound_Label5.TabIndex = 104;
+			this.NotFound_Label5.Text = "projector and this computer.";
 			// 
-			// NetFound_Label6
+			// NotFound_Label6
 			// 
-			this.NetFound_Label6.AutoSize = true;
-			this.NetFound_Label6.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label6.Location = new System.Drawing.Point(255, 203);
-			this.NetFound_Label6.Name = "NetFound_Label6";
-			this.NetFound_Label6.Size = new System.Drawing.Size(471, 16);
-			this.NetFound_Label6.TabIndex = 105;
-			this.NetFound_Label6.Text = "- Make sure the projector’s power cord is plugged into the projector and to a liv" +
+			this.NotFound_Label6.AutoSize = true;
+			this.NotFound_Label6.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label6.Location = new System.Drawing.Point(255, 203);
+			this.NotFound_Label6.Name = "NotFound_Label6";
+			this.NotFound_Label6.Size = new System.Drawing.Size(471, 16);
+			this.NotFound_Label6.TabIndex = 105;
+			this.NotFound_Label6.Text = "- Make sure the projector’s power cord is plugged into the projector and to a liv" +
 			"e ";
 			// 
-			// NetFound_Label7
+			// NotFound_Label7
 			// 
-			this.NetFound_Label7.AutoSize = true;
-			this.NetFound_Label7.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label7.Location = new System.Drawing.Point(266, 219);
-			this.NetFound_Label7.Name = "NetFound_Label7";
-			this.NetFound_Label7.Size = new System.Drawing.Size(100, 16);
-			this.NetFound_Label7.TabIndex = 106;
-			this.NetFound_Label7.Text = "electrical outlet.";
+			this.NotFound_Label7.AutoSize = true;
+			this.NotFound_Label7.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label7.Location = new System.Drawing.Point(266, 219);
+			this.NotFound_Label7.Name = "NotFound_Label7";
+			this.NotFound_Label7.Size = new System.Drawing.Size(100, 16);
+			this.NotFound_Label7.TabIndex = 106;
+			this.NotFound_Label7.Text = "electrical outlet.";
 			// 
-			// NetFound_Label8
+			// NotFound_Label8
 			// 
-			this.NetFound_Label8.AutoSize = true;
-			this.NetFound_Label8.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label8.Location = new System.Drawing.Point(252, 265);
-			this.NetFound_Label8.Name = "NetFound_Label8";
-			this.NetFound_Label8.Size = new System.Drawing.Size(368, 16);
-			this.NetFound_Label8.TabIndex = 107;
-			this.NetFound_Label8.Text = "Click Back to retry the update, or click Exit to exit this wizard.";
+			this.NotFound_Label8.AutoSize = true;
+			this.NotFound_Label8.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label8.Location = new System.Drawing.Point(252, 265);
+			this.NotFound_Label8.Name = "NotFound_Label8";
+			this.NotFound_Label8.Size = new System.Drawing.Size(368, 16);
+			this.NotFound_Label8.TabIndex = 107;
+			this.NotFound_Label8.Text = "Click Back to retry the update, or click Exit to exit this wizard.";
 			// 
-			// NetFound_LinkLabel1
+			// NotFound_LinkLabel1
 			// 
-			this.NetFound_LinkLabel1.AutoSize = true;
-			this.NetFound_LinkLabel1.Location = new System.Drawing.Point(278, 326);
-			this.NetFound_LinkLabel1.Name = "NetFound_LinkLabel1";
-			this.NetFound_LinkLabel1.Size = new System.Drawing.Size(149, 15);
-			this.NetFound_LinkLabel1.TabIndex = 108;
-			this.NetFound_LinkLabel1.TabStop = true;
-			this.NetFound_LinkLabel1.Text = "www.projector-support.example/support";
+			this.NotFound_LinkLabel1.AutoSize = true;
+			this.NotFound_LinkLabel1.Location = new System.Drawing.Point(278, 326);
+			this.NotFound_LinkLabel1.Name = "NotFound_LinkLabel1";
+			this.NotFound_LinkLabel1.Size = new System.Drawing.Size(149, 15);
+			this.NotFound_LinkLabel1.TabIndex = 108;
+			this.NotFound_LinkLabel1.TabStop = true;
+			this.NotFound_LinkLabel1.Text = "www.projector-support.example/support";
 			// 
-			// NetFound_Label10
+			// NotFound_Label10
 			// 
-			this.NetFound_Label10.AutoSize = true;
-			this.NetFound_Label10.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
-			this.NetFound_Label10.Location = new System.Drawing.Point(255, 325);
-			this.NetFound_Label10.Name = "NetFound_Label10";
-			this.NetFound_Label10.Size = new System.Drawing.Size(27, 16);
-			this.NetFound_Label10.TabIndex = 109;
-			this.NetFound_Label10.Text = "at: ";
+			this.NotFound_Label10.AutoSize = true;
+			this.NotFound_Label10.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+			this.NotFound_Label10.Location = new System.Drawing.Point(255, 325);
+			this.NotFound_Label10.Name = "NotFound_Label10";
+			this.NotFound_Label10.Size = new System.Drawing.Size(27, 16);
+			this.NotFound_Label10.TabIndex = 109;
+			this.NotFound_Label10.Text = "at: ";
 			// 
 			// NoCompatible_Label5
 			// 
@@ -1386,17 +1386,17 @@ namespace fennera
 			this.Controls.Add(this.NoCompatible_Label2);
 			this.Controls.Add(this.NoCompatible_Label10);
 			this.Controls.Add(this.NoCompatible_Label1);
-			this.Controls.Add(this.NetFound_Label9);
-			this.Controls.Add(this.NetFound_Label10);
-			this.Controls.Add(this.NetFound_LinkLabel1);
-			this.Controls.Add(this.NetFound_Label8);
-			this.Controls.Add(this.NetFound_Label7);
-			this.Controls.Add(this.NetFound_Label6);
-			this.Controls.Add(this.NetFound_Label5);
-			this.Controls.Add(this.NetFound_Label4);
-			this.Controls.Add(this.NetFound_Label3);
-			this.Controls.Add(this.NetFound_Label2);
-			this.Controls.Add(this.NetFound_Label1);
+			this.Controls.Add(this.NotFound_Label9);
+			this.Controls.Add(this.NotFound_Label10);
+			this.Controls.Add(this.NotFound_LinkLabel1);
+			this.Controls.Add(this.NotFound_Label8);
+			this.Controls.Add(this.NotFound_Label7);
+			this.Controls.Add(this.NotFound_Label6);
+			this.Controls.Add(this.NotFound_Label5);
+			this.Controls.Add(this.NotFound_Label4);
+			this.Controls.Add(this.NotFound_Label3);
+			this.Controls.Add(this.NotFound_Label2);
+			this.Controls.Add(this.NotFound_Label1);
 			this.Controls.Add(this.Step6_Label7);
 			this.Controls.Add(this.Step6_Label6);
 			this.Controls.Add(this.Step6_Label5);

@@ -62,11 +62,11 @@ namespace fennera.My.Resources
             }
         }
 
-        internal static Bitmap ConnecToUSB
+        internal static Bitmap ConnectToUSB
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnecToUSB", resourceCulture));
+                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectToUSB", resourceCulture));
                 return (Bitmap)objectValue;
             }
         }
