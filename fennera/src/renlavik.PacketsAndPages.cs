@@ -23,177 +23,152 @@ namespace fennera
                 switch (CommandVal)
                 {
                     case 23:
-                        dwSize = System.Convert.ToInt32(HIDDownLoadModeArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = HIDDownLoadModeArray.Length;
 
                         // Build the buffer =============
                         m_buffer = HIDDownLoadModeArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 14:
-                        dwSize = System.Convert.ToInt32(EnterProgrammingModeArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = EnterProgrammingModeArray.Length;
 
                         // Build the buffer =============
                         m_buffer = EnterProgrammingModeArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo1 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo1; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 15:
-                        dwSize = System.Convert.ToInt32(ReadingDeviceStatusArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = ReadingDeviceStatusArray.Length;
 
                         // Build the buffer =============
                         m_buffer = ReadingDeviceStatusArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo2 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo2; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 16:
-                        dwSize = System.Convert.ToInt32(SettingSkipSoftwareDeviceArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = SettingSkipSoftwareDeviceArray.Length;
 
                         // Build the buffer =============
                         m_buffer = SettingSkipSoftwareDeviceArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo3 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo3; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 17:
-                        dwSize = System.Convert.ToInt32(SettingLongIDOnDeviceArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = SettingLongIDOnDeviceArray.Length;
 
                         // Build the buffer =============
                         m_buffer = SettingLongIDOnDeviceArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo4 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo4; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 18:
-                        dwSize = System.Convert.ToInt32(SpecialModeCommandArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = SpecialModeCommandArray.Length;
 
                         // Build the buffer =============
                         m_buffer = SpecialModeCommandArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo5 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo5; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 19:
-                        dwSize = System.Convert.ToInt32(SpecialModeCommandCompleteArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = SpecialModeCommandCompleteArray.Length;
 
                         // Build the buffer =============
                         m_buffer = SpecialModeCommandCompleteArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo6 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo6; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
 
                         break;
                     case 20:
-                        dwSize = System.Convert.ToInt32(SettingSkipSoftwarePcArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = SettingSkipSoftwarePcArray.Length;
 
                         // Build the buffer =============
                         m_buffer = SettingSkipSoftwarePcArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo7 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo7; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 21:
-                        dwSize = System.Convert.ToInt32(SettingLongIDOnPcArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = SettingLongIDOnPcArray.Length;
 
                         // Build the buffer =============
                         m_buffer = SettingLongIDOnPcArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo8 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo8; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 0:
-                        dwSize = System.Convert.ToInt32(ReadStatusArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = ReadStatusArray.Length;
 
                         // Build the buffer =============
                         m_buffer = ReadStatusArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo9 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo9; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 1:
-                        dwSize = System.Convert.ToInt32(UnlockFirstArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = UnlockFirstArray.Length;
 
                         // Build the buffer =============
                         m_buffer = UnlockFirstArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo10 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo10; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 2:
-                        dwSize = System.Convert.ToInt32(UnlockSecondArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = UnlockSecondArray.Length;
 
                         // Build the buffer =============
                         m_buffer = UnlockSecondArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo11 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo11; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 3:
-                        dwSize = System.Convert.ToInt32(StartAddrArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = StartAddrArray.Length;
 
                         // Build the buffer =============
                         m_buffer = StartAddrArray;
@@ -203,71 +178,63 @@ namespace fennera
                             long l1 = Strings.Len(pos);
                             if (l1 < 6L)
                             {
-                                var loopTo12 = 5L;
-                                for (i = l1; i <= loopTo12; i++)
+                                for (i = l1; i <= 5L; i++)
                                     pos = "0" + pos;
                             }
 
                             j = 0L;
-                            for (i = 9L; i >= 7L; i = (long)(i - 1))
+                            for (i = 9L; i >= 7L; i--)
                             {
                                 m_buffer[(int)i] = System.Convert.ToByte(GetHexChar(Strings.Mid(pos, (int)(j + 1L), 2)));
                                 j = j + 2L;
                             }
                         }
 
-                        var loopTo13 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo13; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 4:
-                        dwSize = System.Convert.ToInt32(FlashEraseArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = FlashEraseArray.Length;
 
                         // Build the buffer =============
                         m_buffer = FlashEraseArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo14 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo14; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 22:
-                        dwSize = System.Convert.ToInt32(ProgramModeArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = ProgramModeArray.Length;
+                        m_buffer = new byte[dwSize];
 
                         // Build the buffer =============
                         ProgramModeArray.CopyTo(m_buffer, 0);
                         m_buffer[1] = DownLoadsCtr;
                         m_buffer[7] = 0x2;
 
-                        var loopTo15 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo15; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 5:
-                        dwSize = System.Convert.ToInt32(ProgramModeArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = ProgramModeArray.Length;
 
                         // Build the buffer =============
                         m_buffer = ProgramModeArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo16 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo16; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 6:
-                        dwSize = System.Convert.ToInt32(FlashSizeArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = FlashSizeArray.Length;
 
                         // Build the buffer =============
                         m_buffer = FlashSizeArray;
@@ -277,56 +244,50 @@ namespace fennera
                             long l1 = Strings.Len(pos);
                             if (l1 < 6L)
                             {
-                                var loopTo17 = 5L;
-                                for (i = l1; i <= loopTo17; i++)
+                                for (i = l1; i <= 5L; i++)
                                     pos = "0" + pos;
                             }
 
                             j = 0L;
-                            for (i = 9L; i >= 7L; i = (long)(i - 1))
+                            for (i = 9L; i >= 7L; i--)
                             {
                                 m_buffer[(int)i] = System.Convert.ToByte(GetHexChar(Strings.Mid(pos, (int)(j + 1L), 2)));
                                 j = j + 2L;
                             }
                         }
 
-                        var loopTo18 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo18; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 12:
-                        dwSize = System.Convert.ToInt32(FlashIDArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = FlashIDArray.Length;
 
                         // Build the buffer =============
                         m_buffer = FlashIDArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo19 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo19; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 10:
-                        dwSize = System.Convert.ToInt32(FlashManufacturerArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = FlashManufacturerArray.Length;
 
                         // Build the buffer =============
                         m_buffer = FlashManufacturerArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo20 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo20; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 7:
-                        dwSize = System.Convert.ToInt32(DownLoadSize + 8);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = DownLoadSize + 8;
+                        m_buffer = new byte[dwSize];
 
                         // Build the buffer =============
                         m_buffer[0] = 0x2;
@@ -337,13 +298,11 @@ namespace fennera
                         m_buffer[5] = 0x34;
                         m_buffer[6] = 0x25;
                         i = 0L;
-                        var loopTo21 = (long)6;
-                        for (j = 1L; j <= loopTo21; j++)
+                        for (j = 1L; j <= 6L; j++)
                             i = i + m_buffer[(int)j];
 
                         l = 7L;
-                        var loopTo22 = (long)(BuffCtr + DownLoadSize - 1);
-                        for (j = BuffCtr; j <= loopTo22; j++)
+                        for (j = BuffCtr; j <= BuffCtr + DownLoadSize - 1; j++)
                         {
                             m_buffer[(int)l] = Buff[(int)j];
                             i = i + m_buffer[(int)l];
@@ -357,43 +316,37 @@ namespace fennera
 
                         break;
                     case 9:
-                        dwSize = System.Convert.ToInt32(FlashTypeArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = FlashTypeArray.Length;
 
                         // Build the buffer =============
                         m_buffer = FlashTypeArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo23 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo23; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 8:
-                        dwSize = System.Convert.ToInt32(FlashCheckSumArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = FlashCheckSumArray.Length;
 
                         // Build the buffer =============
                         m_buffer = FlashCheckSumArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo24 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo24; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
                         break;
                     case 11:
-                        dwSize = System.Convert.ToInt32(ReturnCheckSumArray.Length);
-                        m_buffer = new byte[dwSize - 1 + 1];
+                        dwSize = ReturnCheckSumArray.Length;
 
                         // Build the buffer =============
                         m_buffer = ReturnCheckSumArray;
                         m_buffer[1] = DownLoadsCtr;
 
-                        var loopTo25 = (long)(dwSize - 2);
-                        for (i = 1L; i <= loopTo25; i++)
+                        for (i = 1L; i <= dwSize - 2; i++)
                             k = k + m_buffer[(int)i];
 
                         // ===================================================================================
@@ -490,8 +443,7 @@ namespace fennera
                         Step4_Label8.Visible = true;
                         Step4_Label9.Visible = true;
                         Step4_Label9.Text = "";
-                        var currentLabel = Step4_Label9;
-                        currentLabel.Text = currentLabel.Text + prjModelStr + " - Serial number : " + SerialNumber + " On USB";
+                        Step4_Label9.Text = Step4_Label9.Text + prjModelStr + " - Serial number : " + SerialNumber + " On USB";
                         Button3.Enabled = true;
                         Step1_Label_Item.ForeColor = System.Drawing.Color.Green;
                         Step2_Label_Item.ForeColor = System.Drawing.Color.Green;
