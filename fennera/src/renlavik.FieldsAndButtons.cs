@@ -2,7 +2,6 @@ using fennera.My.Resources;
 using Melratia.renlavik_lib;
 using Melratia.wdapi_dotnet;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -452,11 +451,11 @@ namespace fennera
 
         private void Button3_Click_1(object sender, EventArgs e)
         {
-            if (Load_Step_Status < Conversions.ToByte("6"))
+            if (Load_Step_Status < 6)
             {
-                if (Load_Step_Status + 1 != Conversions.ToByte("3"))
+                if (Load_Step_Status + 1 != 3)
                 {
-                    if (Load_Step_Status == Conversions.ToByte("3"))
+                    if (Load_Step_Status == 3)
                     {
                         DisableItem(Convert.ToByte(Load_Step_Status - 1));
                     }
@@ -506,7 +505,7 @@ namespace fennera
             else if (Load_Step_Status > 0)
             {
                 DisableItem(Load_Step_Status);
-                if (Load_Step_Status - 1 != Conversions.ToByte("3"))
+                if (Load_Step_Status - 1 != 3)
                 {
                     Load_Step_Status = Convert.ToByte(Load_Step_Status - 1);
                 }
@@ -566,14 +565,14 @@ namespace fennera
             BinaryReader br = new BinaryReader(fs);
             byte[] Img_Buf = br.ReadBytes(length);
             bool bNewFmt = false;
-            MaxSize = (long)Img_Buf.Length;
+            MaxSize = Img_Buf.Length;
             if (MaxSize % 65536.0 == 0.0)
             {
                 FileSize = MaxSize;
             }
             else
             {
-                FileSize = (long)Math.Round((MaxSize / 65536.0 + 1.0) * 65536.0 - (double)(MaxSize % 65536L));
+                FileSize = (long)Math.Round((MaxSize / 65536.0 + 1.0) * 65536.0 - MaxSize % 65536L);
             }
             Buff = new byte[(int)checked(FileSize + 1L)];
             long lCheckSum = 0L;
@@ -584,7 +583,7 @@ namespace fennera
                 {
                     if (idx >= 131072L)
                     {
-                        lCheckSum += (long)unchecked((ulong)Img_Buf[(int)idx]);
+                        lCheckSum += Img_Buf[(int)idx];
                     }
                     Buff[(int)idx] = Img_Buf[(int)idx];
                 }
@@ -592,10 +591,10 @@ namespace fennera
                 prjModelStartAddrCtr = 0L;
                 ModelStr = "";
                 Step1_Label4.Text = "Renlavik ";
-                for (long idx = 152364L; Buff[(int)idx] != 0; idx += 2L)
+                for (long idx = prjModelStartAddr; Buff[(int)idx] != 0; idx += 2L)
                 {
-                    Step1_Label4.Text = (string)Operators.ConcatenateObject(Step1_Label4.Text, Strings.Chr((int)Buff[(int)idx]));
-                    ModelStr += Convert.ToString(Strings.Chr((int)Buff[(int)idx]));
+                    Step1_Label4.Text = Step1_Label4.Text + Strings.Chr(Buff[(int)idx]);
+                    ModelStr += Convert.ToString(Strings.Chr(Buff[(int)idx]));
                 }
                 if (Buff[152454] == 2 & Buff[152456] == 22)
                 {
@@ -605,56 +604,56 @@ namespace fennera
             Step1_Label2.Text = "Configuration version : " + Convert.ToString(Buff[152446]) + ".";
             if (Buff[152448] >= 10)
             {
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152448]));
+                Step1_Label2.Text = Step1_Label2.Text + Convert.ToString(Buff[152448]);
             }
             else
             {
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString("0")), Convert.ToString(Buff[152448]));
+                Step1_Label2.Text = Step1_Label2.Text + "0" + Convert.ToString(Buff[152448]);
             }
             if (bNewFmt)
             {
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(" - Released : 2010/7/9"));
+                Step1_Label2.Text = Step1_Label2.Text + " - Released : 2010/7/9";
             }
             else
             {
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(" - Released : 20"));
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152426]));
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString("/"));
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152428]));
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString("/"));
-                Step1_Label2.Text = (string)Operators.ConcatenateObject(Step1_Label2.Text, Convert.ToString(Buff[152430]));
+                Step1_Label2.Text = Step1_Label2.Text + " - Released : 20";
+                Step1_Label2.Text = Step1_Label2.Text + Convert.ToString(Buff[152426]);
+                Step1_Label2.Text = Step1_Label2.Text + "/";
+                Step1_Label2.Text = Step1_Label2.Text + Convert.ToString(Buff[152428]);
+                Step1_Label2.Text = Step1_Label2.Text + "/";
+                Step1_Label2.Text = Step1_Label2.Text + Convert.ToString(Buff[152430]);
             }
             FwVerStr = Step1_Label2.Text;
             Step1_Label3.Text = "Firmware version : 0" + Convert.ToString(Buff[152454]) + ".";
             if (Buff[152456] >= 10)
             {
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152456]));
+                Step1_Label3.Text = Step1_Label3.Text + Convert.ToString(Buff[152456]);
             }
             else
             {
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("0")), Convert.ToString(Buff[152456]));
+                Step1_Label3.Text = Step1_Label3.Text + "0" + Convert.ToString(Buff[152456]);
             }
-            Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("."));
+            Step1_Label3.Text = Step1_Label3.Text + ".";
             if (Buff[152458] >= 10)
             {
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152458]));
+                Step1_Label3.Text = Step1_Label3.Text + Convert.ToString(Buff[152458]);
             }
             else
             {
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("0")), Convert.ToString(Buff[152458]));
+                Step1_Label3.Text = Step1_Label3.Text + "0" + Convert.ToString(Buff[152458]);
             }
             if (bNewFmt)
             {
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(" - Released : 2010/7/9"));
+                Step1_Label3.Text = Step1_Label3.Text + " - Released : 2010/7/9";
             }
             else
             {
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(" - Released : 20"));
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152426]));
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("/"));
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152428]));
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString("/"));
-                Step1_Label3.Text = (string)Operators.ConcatenateObject(Step1_Label3.Text, Convert.ToString(Buff[152430]));
+                Step1_Label3.Text = Step1_Label3.Text + " - Released : 20";
+                Step1_Label3.Text = Step1_Label3.Text + Convert.ToString(Buff[152426]);
+                Step1_Label3.Text = Step1_Label3.Text + "/";
+                Step1_Label3.Text = Step1_Label3.Text + Convert.ToString(Buff[152428]);
+                Step1_Label3.Text = Step1_Label3.Text + "/";
+                Step1_Label3.Text = Step1_Label3.Text + Convert.ToString(Buff[152430]);
             }
             checked
             {
@@ -674,7 +673,7 @@ namespace fennera
 
         private void Button3_MouseClick(object sender, MouseEventArgs e)
         {
-            if (Load_Step_Status == Conversions.ToByte("3"))
+            if (Load_Step_Status == 3)
             {
                 if (Control.ModifierKeys == Keys.Alt)
                 {

@@ -169,7 +169,7 @@ namespace fennera
 										}
 										else
 										{
-											BuffCtr = 152364 + prjModelStartAddrCtr - 2; // next check sum ctr
+											BuffCtr = prjModelStartAddr + prjModelStartAddrCtr - 2; // next check sum ctr
 										}
 										break;
 									case 6:
@@ -179,7 +179,7 @@ namespace fennera
 
 								if (myDev.SetPipeListView(2))
 								{
-									CommandVal = (byte) TestItem1[I];
+									CommandVal = TestItem1[I];
 									UsbReadWrite(false); //Write
 								}
 
@@ -192,16 +192,16 @@ namespace fennera
 
 								if (11 == TestItem1[I]) // get Read command	
 								{
-									byte3 = (long) m_buffer[16];
-									byte2 = (long) m_buffer[15];
-									byte1 = (long) m_buffer[14];
-									byte0 = (long) m_buffer[13];
+									byte3 = m_buffer[16];
+									byte2 = m_buffer[15];
+									byte1 = m_buffer[14];
+									byte0 = m_buffer[13];
 									temp = byte3 * 0x1000000 + byte2 * 0x10000 + byte1 * 0x100 + byte0;
 									if (prjModelStartAddrCtr > 0)
 									{
 										prjModelStr = prjModelStr + Conversions.ToString(Strings.Chr((int) temp));
 									}
-									if (temp != (long) Buff[(int) BuffCtr])
+									if (temp != Buff[(int) BuffCtr])
 									{
 										if (isChinaMode & prjModelStartAddrCtr == 10 & temp == 49)
 										{
@@ -254,7 +254,7 @@ namespace fennera
 
 										if (myDev.SetPipeListView(2))
 										{
-											CommandVal = (byte) TestItem1[I];
+											CommandVal = TestItem1[I];
 											UsbReadWrite(false); //Write
 										}
 
@@ -267,16 +267,16 @@ namespace fennera
 
 										if (11 == TestItem1[I]) // get Read command	
 										{
-											byte3 = (long) m_buffer[16];
-											byte2 = (long) m_buffer[15];
-											byte1 = (long) m_buffer[14];
-											byte0 = (long) m_buffer[13];
+											byte3 = m_buffer[16];
+											byte2 = m_buffer[15];
+											byte1 = m_buffer[14];
+											byte0 = m_buffer[13];
 											temp = byte3 * 0x1000000 + byte2 * 0x10000 + byte1 * 0x100 + byte0;
 										}
 
 
 									}
-									FileCheckSum = FileCheckSum + temp + 1 - (long) Buff[(int) BuffCtr];
+									FileCheckSum = FileCheckSum + temp + 1 - Buff[(int) BuffCtr];
 
 									Buff[(int) BuffCtr] = (byte) (temp + 1);
 
@@ -774,11 +774,10 @@ namespace fennera
 						{
 							UsbReadWrite(true); //Read
 						}
-						temp = 0;
-						byte3 = (long) m_buffer[16];
-						byte2 = (long) m_buffer[15];
-						byte1 = (long) m_buffer[14];
-						byte0 = (long) m_buffer[13];
+						byte3 = m_buffer[16];
+						byte2 = m_buffer[15];
+						byte1 = m_buffer[14];
+						byte0 = m_buffer[13];
 						temp = byte3 * 0x1000000 + byte2 * 0x10000 + byte1 * 0x100 + byte0;
 						if (temp == FileCheckSum)
 						{
@@ -843,7 +842,7 @@ namespace fennera
 
 		public void UsbReadWrite(bool fRead)
 		{
-			Melratia.renlavik_lib.RENLAVIK_Pipe RWPipe;
+			RENLAVIK_Pipe RWPipe;
 
 			DeviceTabPage myDev = GetActiveTab();
 
@@ -854,27 +853,18 @@ namespace fennera
 			byte[] Buffer = null;
 			UInt32 nBytes, dwOffset;
 
-			bool isControlPipe = RWPipe.IsControlPipe();
-
 			// prepare transfer parameters
-			nBytes = Convert.ToUInt32(0);
-			Buffer = null;
+			nBytes = 0;
 
 			// prepare "User defined" completion params
 
 			dwOffset = 0; //used with buffered transfers only
 
-			// Assign Transfer completion function
-			Melratia.renlavik_lib.D_USER_TRANSFER_COMPLETION UserTransferCompletion = new Melratia.renlavik_lib.D_USER_TRANSFER_COMPLETION(TransferCompletion);
-
 			// prepare "User defined" sync params
 			byte[] hEvent = new byte[8]; //this example does not use it, but signals are given every transfer completion
 			UInt32 dwTimeout;
-			dwTimeout = Convert.ToUInt32(TIME_OUT);
+			dwTimeout = TIME_OUT;
 
-			// Create form to show transfer results
-
-			var transfer = new FormTransfers(fRead, isControlPipe);
 			if (DownLoadStatus == 7)
 			{
 				while (DownLoadCtr >= 131072 & DownLoadCtr <= (FileSize - 1))
@@ -913,7 +903,7 @@ namespace fennera
 					{
 						return;
 					}
-					UInt32 dummy = Convert.ToUInt32(0);
+					UInt32 dummy = 0;
 
 					// perform transfer
 					RWPipe.UsbPipeTransfer(fRead, dwOffset, Buffer, nBytes, ref dummy, hEvent, dwTimeout);
@@ -932,7 +922,7 @@ namespace fennera
 				// prepare transfer parameters
 				if (true == fRead)
 				{
-					nBytes = Convert.ToUInt32(64);
+					nBytes = 64;
 					Buffer = new byte[65];
 				}
 				else
@@ -945,13 +935,12 @@ namespace fennera
 
 				// perform transfer
 				{ 
-					UInt32 dummy = Convert.ToUInt32(0);
+					UInt32 dummy = 0;
 					RWPipe.UsbPipeTransfer(fRead, dwOffset, Buffer, nBytes, ref dummy, hEvent, dwTimeout);
 				}
 				// update UI for read request
 				if (fRead == true)
 				{
-					m_buffer = new byte[(64 + 1) / 3 + 1];
 					m_buffer = Buffer;
 				}
 			}

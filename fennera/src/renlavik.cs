@@ -49,7 +49,7 @@ public partial class renlavik : System.Windows.Forms.Form
         D_USER_ATTACH_CALLBACK attachCallBack = new D_USER_ATTACH_CALLBACK(UserDeviceAttach);
         D_USER_DETACH_CALLBACK detachCallback = new D_USER_DETACH_CALLBACK(UserDeviceDetach);
 
-        uDevManager = new RENLAVIK_DeviceManager(attachCallBack, detachCallback, Convert.ToUInt16(0), Convert.ToUInt16(0), DEFAULT_DRIVER_NAME, DEFAULT_LICENSE_STRING);
+        uDevManager = new RENLAVIK_DeviceManager(attachCallBack, detachCallback, 0, 0, DEFAULT_DRIVER_NAME, DEFAULT_LICENSE_STRING);
     }
 
     //*********************************************************************
@@ -571,11 +571,6 @@ public partial class renlavik : System.Windows.Forms.Form
                 DisableButtons();
                 return;
             }
-            DeviceTabPage tp = GetActiveTab();
-            if (tp == null)
-            {
-                return;
-            }
             DeviceTabPage activeTab = GetActiveTab();
             if (activeTab == null)
             {
@@ -662,7 +657,7 @@ public partial class renlavik : System.Windows.Forms.Form
 	public void btActiveAltSetChange_Update(DeviceTabPage activePage)
 	{
 		uint numSettings = activePage.GetUsbDev().GetNumOfAlternateSettingsTotal();
-		btActiveAltSetChange.Enabled = (Convert.ToInt32(numSettings) > 1) && 
+		btActiveAltSetChange.Enabled = (numSettings > 1) && 
 			(!activePage.GetUsbDev().IsDeviceTransferring());
 	}
 
@@ -681,7 +676,7 @@ public partial class renlavik : System.Windows.Forms.Form
             direction = "read";
         }
 
-        if (Convert.ToInt64(pipe.GetTransferStatus()) == 0) // success
+        if (pipe.GetTransferStatus() == 0) // success
 		{
 			TraceMsg(String.Format("Transfer completed successfully! Data {0}: {1} ", direction, DisplayHexBuffer(pipe.GetBuffer(), pipe.GetBytesTransferred())));
 		}
@@ -700,9 +695,9 @@ public partial class renlavik : System.Windows.Forms.Form
     private void ListenCompletion(RENLAVIK_Pipe pipe)
 	{		
 		uint status = pipe.GetTransferStatus();
-		bool killed = (Convert.ToInt64(status) == 0x20000016L) && !pipe.IsContiguous();
+		bool killed = (status == (uint)WD_ERROR_CODES.WD_IRP_CANCELED) && !pipe.IsContiguous();
 
-		if ((Convert.ToInt64(status) != 0L) && (!killed))
+		if ((status != 0) && (!killed))
 		{
 			ErrMsg(String.Format("Transfer Failed! Error {0}: {1} ", status.ToString("X"), utils.Stat2Str(status)));
 			UpdateButtons();
@@ -734,12 +729,12 @@ public partial class renlavik : System.Windows.Forms.Form
 
 		bool isControlPipe = pipe.IsControlPipe();
 
-		numBytesToTransfer = Convert.ToUInt32(0);
+		numBytesToTransfer = 0;
 		buffer = null;
 
 		byte[] setupPacket = new byte[8];
 
-		bytesTransferredSync = Convert.ToUInt32(0);
+		bytesTransferredSync = 0;
 
         string direction;
         
@@ -765,11 +760,11 @@ public partial class renlavik : System.Windows.Forms.Form
 			pipeNum));
 		
 		D_USER_TRANSFER_COMPLETION TransferCompletionCb = new D_USER_TRANSFER_COMPLETION(TransferCompletion);
-        timeOut = Convert.ToUInt32(TIME_OUT);
+        timeOut = TIME_OUT;
 		if (pipe.IsControlPipe())
         {
             // for control pipe , user our control pipe structure
-            uint dwLen = Convert.ToUInt32(0);
+            uint dwLen = 0;
             pipe.UsbPipeTransfer(fRead, bytesTransferredSync, buffer, numBytesToTransfer, ref dwLen, setupPacket, timeOut);
             TransferCompletion(pipe);
         }
@@ -786,7 +781,7 @@ public partial class renlavik : System.Windows.Forms.Form
 	private string DisplayHexBuffer(byte[] buff, uint dwBuffSize)
 	{
 		string myString = "";
-		for (int i = 0; i < Convert.ToInt32(dwBuffSize); i++)
+		for (int i = 0; i < dwBuffSize; i++)
 		{
 			myString = myString + buff[i].ToString("X") + " ";
 		}
@@ -848,12 +843,12 @@ public partial class renlavik : System.Windows.Forms.Form
 		}
 		else
 		{
-			uint bytesTransferred = Convert.ToUInt32(0);
+			uint bytesTransferred = 0;
 			pipe.SetContiguous(true);
 			TraceMsg(String.Format("began listening to {0} pipe number 0x{1:X}", 
 				activeTab.GetUsbDev().DeviceDescription(), pipe.GetPipeNum()));
 			// In listen there is no buffer, rather there is eventDetection
-			pipe.UsbPipeTransferAsync(true, bytesTransferred, (uint) TIME_OUT, ListenCompletionCb);
+			pipe.UsbPipeTransferAsync(true, bytesTransferred, TIME_OUT, ListenCompletionCb);
 		}
 
 		UpdateButtons();
@@ -887,7 +882,7 @@ public partial class renlavik : System.Windows.Forms.Form
 			uint ifNum = MyForm.GetChosenInterface();
 			uint setNum = MyForm.GetChosenSetting();
 			status = activeDev.ChangeAlternateSetting(ifNum, setNum);
-			if (Convert.ToInt64(status) != 0L)
+			if (status != 0)
 			{
 				ErrMsg(String.Format("Failed to change the device's setting to the one chosen: {0}", 
 					utils.Stat2Str(status)));
@@ -981,7 +976,7 @@ public partial class renlavik : System.Windows.Forms.Form
             DisableItem(Load_Step_Status);
 
             //** Return USB back to Normal
-            Load_Step_Status = (byte)0x7;
+            Load_Step_Status = 0x7;
             EnableItem();
 
             Button1.Enabled = true;
@@ -1009,7 +1004,7 @@ public partial class renlavik : System.Windows.Forms.Form
         // calculate the total length of the test item
         ItemLength = TestItem.Length;
         ItemCounter = 0;
-        DownLoadStatus = (byte)(TestItem[ItemCounter]);
+        DownLoadStatus = TestItem[ItemCounter];
     }
 
 }

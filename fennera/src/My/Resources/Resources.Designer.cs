@@ -48,7 +48,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Error", resourceCulture));
+                object objectValue = ResourceManager.GetObject("Error", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -57,7 +57,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("True", resourceCulture));
+                object objectValue = ResourceManager.GetObject("True", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -66,7 +66,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectToUSB", resourceCulture));
+                object objectValue = ResourceManager.GetObject("ConnectToUSB", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -75,7 +75,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectToPower", resourceCulture));
+                object objectValue = ResourceManager.GetObject("ConnectToPower", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -84,7 +84,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("ConnectToPower1", resourceCulture));
+                object objectValue = ResourceManager.GetObject("ConnectToPower1", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -93,7 +93,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("greenGotArrow", resourceCulture));
+                object objectValue = ResourceManager.GetObject("greenGotArrow", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -102,7 +102,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("RenlaVik_logo", resourceCulture));
+                object objectValue = ResourceManager.GetObject("RenlaVik_logo", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -111,7 +111,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("RenlaVik_logo1", resourceCulture));
+                object objectValue = ResourceManager.GetObject("RenlaVik_logo1", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -120,7 +120,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("redGotArrow", resourceCulture));
+                object objectValue = ResourceManager.GetObject("redGotArrow", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
@@ -129,7 +129,7 @@ namespace fennera.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("White", resourceCulture));
+                object objectValue = ResourceManager.GetObject("White", resourceCulture);
                 return (Bitmap)objectValue;
             }
         }
