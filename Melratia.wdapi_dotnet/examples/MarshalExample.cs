@@ -14,7 +14,7 @@ class MarshalExample
         uint* p = (uint*)pScan;
         p[0] = 2;
         p[1] = 0x10B5; p[2] = 0x9054; p[3] = 0x1234; p[4] = 0x5678;
-        uint* slots = (uint*)((byte*)pScan + 4 + WDC_LIB_DECLS.MAX_NUM_PCI_SCAN_RESULTS * 8);
+        uint* slots = (uint*)((byte*)pScan + WDC_LIB_DECLS.SIZE_OF_DWORD + WDC_LIB_DECLS.MAX_NUM_PCI_SCAN_RESULTS * WDC_LIB_DECLS.SIZE_OF_WD_PCI_ID);
         slots[0] = 1; slots[1] = 4; slots[2] = 0; slots[3] = 2; slots[4] = 7; slots[5] = 1;
         WDC_PCI_SCAN_RESULT scan = (WDC_PCI_SCAN_RESULT)scanMarshaler.MarshalNativeToManaged(pScan);
         for (int i = 0; i < scan.dwNumDevices; i++)
@@ -32,7 +32,7 @@ class MarshalExample
         info.Card.Item[0].I.Mem.dwPhysicalAddr = 0xFE000000; info.Card.Item[0].I.Mem.dwBytes = 0x1000;
         MarshalDeviceInfo infoMarshaler = new MarshalDeviceInfo();
         IntPtr pInfo = infoMarshaler.MarshalManagedToNative(info);
-        WD_ITEMS item = (WD_ITEMS)Marshal.PtrToStructure(new IntPtr((byte*)pInfo + WD_PCI_SLOT.Size + 4), typeof(WD_ITEMS));
+        WD_ITEMS item = (WD_ITEMS)Marshal.PtrToStructure(new IntPtr((byte*)pInfo + WD_PCI_SLOT.Size + WDC_LIB_DECLS.SIZE_OF_DWORD), typeof(WD_ITEMS));
         Console.WriteLine("card info: bus {0} slot {1}, {2} item(s), memory at {3:X8}, {4:X} bytes", Marshal.ReadInt32(pInfo), Marshal.ReadInt32(pInfo, 4), Marshal.ReadInt32(pInfo, WD_PCI_SLOT.Size), item.I.Mem.dwPhysicalAddr, item.I.Mem.dwBytes);
         infoMarshaler.CleanUpNativeData(pInfo);
 

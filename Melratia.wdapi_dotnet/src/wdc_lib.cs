@@ -14,8 +14,7 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalScanResult();
-            return m;
+            return new MarshalScanResult();
         }
 
         //converts from native to managed object.
@@ -92,21 +91,18 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalWdCard();
-            return m;
+            return new MarshalWdCard();
         }
      
         public override IntPtr MarshalManagedToNative(Object ManagedObj)
         {
-            IntPtr pData = System.IntPtr.Zero;
-            return pData;
+            return IntPtr.Zero;
         }
 
         //Data size in bytes
         public override int GetNativeDataSize()
         {
-            int iSize = 0;
-            return iSize;
+            return 0;
         }
 
         //not in use
@@ -130,8 +126,7 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalDeviceInfo();
-            return m;
+            return new MarshalDeviceInfo();
         }
 
         /// <summary>
@@ -145,8 +140,6 @@ namespace Melratia.wdapi_dotnet
 
             IntPtr pUnmanagedCardReg;
             int iDataSize;
-            MarshalWdCard wdCardMarshaler = null;
-            wdCardMarshaler = new MarshalWdCard();
           
             //get the size and allocate memory for CardReg
             iDataSize = GetNativeDataSize();
@@ -180,8 +173,7 @@ namespace Melratia.wdapi_dotnet
                 }
             }
           
-            pWdCardInfo = pUnmanagedCardReg;
-            return pWdCardInfo;
+            return pUnmanagedCardReg;
         }
 
         //Data size in bytes
@@ -189,8 +181,7 @@ namespace Melratia.wdapi_dotnet
         {
             // Fixed byte size of the native card info block; every item offset written above must
             // fall inside it.
-            int iTotalSize = 2808;
-            return iTotalSize; 
+            return 2808;
         }
 
         //perform cleanup on native data
@@ -214,8 +205,7 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalWdDma();
-            return m;
+            return new MarshalWdDma();
         }
 
         //WdcDmaBufContigLock fills WD_DMA structure so this function will marshal native structure to managed structure
@@ -252,21 +242,18 @@ namespace Melratia.wdapi_dotnet
             for (uint j = 0; j < UserPageTableSize; j++)
                 wdDma.Page[j] = *(WD_DMA_PAGE*)((byte*)pUnmanagedDma + (8 * WDC_LIB_DECLS.SIZE_OF_DWORD) + ((int)j * sizeof(WD_DMA_PAGE)));
 
-            Object obj = (Object)wdDma;
-            return obj; 
+            return wdDma;
         }
 
         public override IntPtr MarshalManagedToNative(Object ManagedObj)
         {
-            IntPtr pData = System.IntPtr.Zero;
-            return pData;
+            return IntPtr.Zero;
         }
 
         //Data size in bytes
         public override int GetNativeDataSize()
         {
-            int iSize = 0;
-            return iSize;
+            return 0;
         }
 
         //not in use
@@ -290,21 +277,18 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalWdCardRegister();
-            return m;
+            return new MarshalWdCardRegister();
         }
 
         public override IntPtr MarshalManagedToNative(Object ManagedObj)
         {
-            IntPtr pData = System.IntPtr.Zero;
-            return pData;
+            return IntPtr.Zero;
         }
 
         //Data size in bytes
         public override int GetNativeDataSize()
         {
-            int iSize = 948;
-            return iSize;
+            return 948;
         }
 
         //not in use
@@ -328,8 +312,7 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalWdKernelPlugin();
-            return m;
+            return new MarshalWdKernelPlugin();
         }
 
         //one of the functions has WD_KERNEL_PLUGIN_ struct which we have to marshal to managed
@@ -347,21 +330,18 @@ namespace Melratia.wdapi_dotnet
             // pOpenData is kept as a raw pointer; nothing here reads or copies the data it points
             // to.
             wdKernelPlugin.pOpenData = pOpen;
-            Object obj = (Object)wdKernelPlugin;
-            return obj;
+            return wdKernelPlugin;
         }
 
         public override IntPtr MarshalManagedToNative(Object ManagedObj)
         {
-            IntPtr pData = System.IntPtr.Zero;
-            return pData;
+            return IntPtr.Zero;
         }
 
         //Data size in bytes
         public override int GetNativeDataSize()
         {
-            int iSize = 0;
-            return iSize;
+            return 0;
         }
 
         //not in use
@@ -385,21 +365,18 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalWdEvent();
-            return m;
+            return new MarshalWdEvent();
         }
 
         public override IntPtr MarshalManagedToNative(Object ManagedObj)
         {
-            IntPtr pData = System.IntPtr.Zero;
-            return pData;
+            return IntPtr.Zero;
         }
 
         //Data size in bytes
         public override int GetNativeDataSize()
         {
-            int iSize = 0;
-            return iSize;
+            return 0;
         }
 
         //not in use
@@ -434,8 +411,7 @@ namespace Melratia.wdapi_dotnet
         //called by runtime
         public static ICustomMarshaler GetInstance(String cookie)
         {
-            ICustomMarshaler m = new MarshalWdcDevice();
-            return m;
+            return new MarshalWdcDevice();
         }
 
         /// <summary>
@@ -445,17 +421,13 @@ namespace Melratia.wdapi_dotnet
         public override IntPtr MarshalManagedToNative(Object ManagedObj)
         { 
             wdcDevice = ManagedObj as WDC_DEVICE;
-            IntPtr pNativeObj;
-            pNativeObj = wdcDevice.hDev;
-            return pNativeObj;
+            return wdcDevice.hDev;
         }
 
         //Data size in bytes
         public override int GetNativeDataSize()
         {
-            int iSizeInBytes = 0;
-
-            return iSizeInBytes;
+            return 0;
         }
 
         //not in use
@@ -476,12 +448,12 @@ namespace Melratia.wdapi_dotnet
         public unsafe Object MarshalDevWdEvent(IntPtr pDev)
         {
             Object obj;
-            IntPtr pCardRegPtr;
+            IntPtr pWdEvent;
             WDC_DEVICE_N* pWdcDevice = (WDC_DEVICE_N*)pDev.ToPointer();
             // Fixed byte offset of the event field inside the native device struct; it must change
             // if that layout changes.
-            pCardRegPtr = new IntPtr((void*)((byte*)pWdcDevice + 1044));
-            obj = wdEventMarshaler.MarshalNativeToManaged(pCardRegPtr);
+            pWdEvent = new IntPtr((void*)((byte*)pWdcDevice + 1044));
+            obj = wdEventMarshaler.MarshalNativeToManaged(pWdEvent);
             return obj;
         }
         
