@@ -478,7 +478,7 @@ namespace Melratia.wdapi_dotnet
             // Reads the 4-byte value at this offset and wraps it as a pointer, so it assumes a
             // 32-bit layout.
             pIntPtr = new IntPtr(*(int*)((byte*)pWdcDevice + 1040));
-            obj = (Object)pIntPtr;
+            obj = pIntPtr;
             return obj;
         }
         
@@ -490,7 +490,7 @@ namespace Melratia.wdapi_dotnet
             WDC_DEVICE_N* pWdcDevice = (WDC_DEVICE_N*)pDev.ToPointer();
             // Reads the event handle stored at this fixed offset in the native device struct.
             pEvent = new IntPtr(*(int*)((byte*)pWdcDevice + 1112));
-            obj = (Object)pEvent;
+            obj = pEvent;
             return obj;
         }
         #endregion

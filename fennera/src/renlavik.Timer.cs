@@ -89,7 +89,7 @@ namespace fennera
 					{
 						if (HIDStatus == 25)
 						{
-							OutputReports();
+							InputReports();
 						}
 						else
 						{

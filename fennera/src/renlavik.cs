@@ -133,10 +133,10 @@ public partial class renlavik : System.Windows.Forms.Form
     }
 
     //*********************************************************************
-    //*   OutputReports function is to read an input report and get the 
+    //*   InputReports function is to read an input report and get the 
     //*   serial number from it.
     //*********************************************************************
-    private void OutputReports()
+    private void InputReports()
     {
         if ((ReadHandle != -1) && (WriteHandle != -1))
         {
@@ -305,7 +305,7 @@ public partial class renlavik : System.Windows.Forms.Form
         security.bInheritHandle = -1;
         security.nLength = Marshal.SizeOf(security);
 
-        GetVendorAndProductIDsFromTextBoxes(ref myVendorID, ref myProductID);
+        GetVendorAndProductIDs(ref myVendorID, ref myProductID);
 
         HidApiDeclarations.HidD_GetHidGuid(ref hidGuid);
 
@@ -390,7 +390,7 @@ public partial class renlavik : System.Windows.Forms.Form
         return MyDeviceDetected;
     }
 
-    private void GetVendorAndProductIDsFromTextBoxes(ref short myVendorID, ref short myProductID)
+    private void GetVendorAndProductIDs(ref short myVendorID, ref short myProductID)
     {
         string vendorIdText = "058C";
         string productIdText = "BA0E";
